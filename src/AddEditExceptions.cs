@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using KCF600.DataModels;
+using static KCF600.DataModels;
 
 namespace KCF600
 {
-    public partial class AddEditExceptions : Form
+    public partial class AddEditExceptions : Form, ITimeValueOwner
     {
         #region fields
         private List<TimeValue> _tvList = new List<TimeValue>();
@@ -20,10 +20,12 @@ namespace KCF600
         #endregion
 
         #region construtors
-        public AddEditExceptions(Schedule _schedObj)
+        public AddEditExceptions(Schedule _schedObj, int kc600Idx, int scheduleIdx)
         {
             InitializeComponent();
             scheduleObj = _schedObj;
+            _kc600Idx = kc600Idx;
+            _scheduleIdx = scheduleIdx;
 
             if (Properties.Settings.Default.clientName == "Braretix")
                 Icon = Properties.Resources.BraretixLON;
@@ -43,15 +45,13 @@ namespace KCF600
         }
 
         public AddEditExceptions(Schedule _schedObj, int kc600Idx, int scheduleIdx, int exIdx) 
-            : this(_schedObj)
+            : this(_schedObj, kc600Idx, scheduleIdx)
         {
             // The chained constructor has already built the controls and the special-day list.
             // _currentObj refers to the stored exception, so btnOk changes it in place and only
             // new exceptions are added to the schedule.
             _currentObj = Util.listKC600[kc600Idx].schedulesCfg[scheduleIdx].exceptionSchedules[exIdx];
             _exIdx = exIdx;
-            _kc600Idx = kc600Idx;
-            _scheduleIdx = scheduleIdx;
 
             this.Text = Properties.Resources.Exception_EditTitle;
         }
@@ -365,6 +365,15 @@ namespace KCF600
         }
 
         public void FillTVList()
+        {
+            FillTVList(gvTvList, _tvList);
+        }
+
+        /// <summary>
+        /// Shows a list of events in a grid of this dialog's columns. Schedule shows its weekly
+        /// events with it too.
+        /// </summary>
+        public static void FillTVList(DataGridView gvTvList, List<TimeValue> _tvList)
         {
             gvTvList.Rows.Clear();
 

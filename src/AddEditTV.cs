@@ -1,14 +1,24 @@
 using System;
 using System.Windows.Forms;
-using DataModels;
+using static KCF600.DataModels;
 using KCF600.Properties;
 
 
 namespace KCF600
 {
+    /// <summary>
+    /// The window whose list of events AddEditTV adds to and refreshes: an exception
+    /// (AddEditExceptions) or a schedule's day (Schedule).
+    /// </summary>
+    public interface ITimeValueOwner
+    {
+        bool AddTv(TimeValue newTV);
+        void FillTVList();
+    }
+
     public partial class AddEditTV : Form
     {
-        AddEditExceptions exceptionPage;
+        ITimeValueOwner exceptionPage;
         TimeValue _selectedTv;
         /// <summary>
         /// The flag stays set for the whole handler. A checkbox changed inside the handler fires
@@ -17,7 +27,7 @@ namespace KCF600
         /// </summary>
         bool checkedChange;  // flag to not leave track of endless loop when setting checkboxes
 
-        public AddEditTV(AddEditExceptions _exceptionPage)
+        public AddEditTV(ITimeValueOwner _exceptionPage)
         {
             InitializeComponent();
 
@@ -50,7 +60,7 @@ namespace KCF600
         /// Edit mode locks the kind of entry and the other group; only the time or offset can
         /// change.
         /// </summary>
-        public AddEditTV(AddEditExceptions _exceptionPage, TimeValue selectedTv)
+        public AddEditTV(ITimeValueOwner _exceptionPage, TimeValue selectedTv)
             : this(_exceptionPage)
         {
             // btnAdd_Click relies on this Save text to update the given entry instead of creating

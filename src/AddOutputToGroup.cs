@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.IO.Ports;
 using System.Windows.Forms;
 using System.Drawing;
-using DataModels;
+using static KCF600.DataModels;
 using System.Net.Sockets;
 
 namespace KCF600

@@ -28,6 +28,12 @@ namespace KCF600
         #region Constants (return codes)
         public const int ANSWER_NO = 0;
         public const int ANSWER_YES = 1;
+
+        public enum BtnClick
+        {
+            No = ANSWER_NO,
+            Yes = ANSWER_YES
+        }
         #endregion
 
         #region Private Methodes Declarations
@@ -130,8 +136,7 @@ namespace KCF600
         }
         
         /// <summary>
-        /// Static and never reset by ShowBox. A dialog closed without either button returns the
-        /// answer stored by the previous press, or ANSWER_NO if there was none.
+        /// Static and reset by ShowBox. A dialog closed without either button returns ANSWER_NO.
         /// </summary>
         public static int rVal = ANSWER_NO;
 
@@ -143,6 +148,7 @@ namespace KCF600
         /// <returns>Pressed push button</returns>
         public static int ShowBox(string message, string title)
         {
+            rVal = ANSWER_NO;
             newCustomYesNoMessageBox = new CustomYesNoMessageBox();
 
             newCustomYesNoMessageBox.lblMsg.Text = message;
@@ -167,13 +173,13 @@ namespace KCF600
         private void btnYes_Click(object sender, System.EventArgs e)
         {
             rVal = ANSWER_YES;
-            newCustomYesNoMessageBox.Dispose();           
+            newCustomYesNoMessageBox.Close();
         }
 
         private void btnNo_Click(object sender, System.EventArgs e)
         {
             rVal = ANSWER_NO;
-            newCustomYesNoMessageBox.Dispose();
+            newCustomYesNoMessageBox.Close();
         }
         #endregion
     }

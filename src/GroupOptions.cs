@@ -6,7 +6,7 @@ namespace KCF600
     using System.Drawing;
     using System.Windows.Forms;
     using KCF600.Properties;
-    using KCF600.DataModels;
+    using static KCF600.DataModels;
 
     /// <summary>
     /// Edits one group's options in place. Every handler writes straight into
@@ -361,7 +361,7 @@ namespace KCF600
         /// </summary>
         private void EnableOptionsForColSched()
         {
-            if (this.cbSchedules.Items.Count > 0 && this.schedIdx >= 0 && this.schedIdx < this.cbSchedules.Items.Count)
+            if (this.cbSchedules.Items.Count > 0 && this.schedIdx >= 0 && this.schedIdx < Util.listKC600[this.idxKC600].schedulesCfg.Count)
             {
                 bool isHighPrio = Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].priority <= 5;
                 bool changeOccured = false;

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using KCF600.KCF600_Util;
-using KCF600.DataModels;
-using KCF600.KCF600.Util;
+using static KCF600.DataModels;
 using KCF600.Properties;
 
 namespace KCF600
@@ -134,6 +132,8 @@ namespace KCF600
             txtDescr.Text               = kc600.description;
             txtLocation.Text            = kc600.location;
             chkDispOutputs.Checked      = kc600.showOutputs;
+            chkDispLamps.Checked        = kc600.showLamps;
+            chkDispScenes.Checked       = kc600.showScenes;
             chkDispInputs.Checked       = kc600.showInputs;
             chkDispGroups.Checked       = kc600.showGroups;
             chkDispSetpoints.Checked    = kc600.showSetpoints;
@@ -897,13 +897,19 @@ namespace KCF600
         }
         private void chkDispLamps_CheckedChanged(object sender, EventArgs e)
         {
-            kc600.showLamps = chkDispLamps.Checked;
-            SetConfigurationChanged();
+            if (kc600.showLamps != chkDispLamps.Checked)
+            {
+                kc600.showLamps = chkDispLamps.Checked;
+                SetConfigurationChanged();
+            }
         }
         private void chkDispScenes_CheckedChanged(object sender, EventArgs e)
         {
-            kc600.showScenes = chkDispScenes.Checked;
-            SetConfigurationChanged();
+            if (kc600.showScenes != chkDispScenes.Checked)
+            {
+                kc600.showScenes = chkDispScenes.Checked;
+                SetConfigurationChanged();
+            }
         }
         private void chkDispGroups_CheckedChanged(object sender, EventArgs e)
         {
@@ -915,13 +921,19 @@ namespace KCF600
         }
         private void chkDispSetpoints_CheckedChanged(object sender, EventArgs e)
         {
-            kc600.showSetpoints = chkDispSetpoints.Checked;
-            SetConfigurationChanged();
+            if (kc600.showSetpoints != chkDispSetpoints.Checked)
+            {
+                kc600.showSetpoints = chkDispSetpoints.Checked;
+                SetConfigurationChanged();
+            }
         }
         private void chkDispLightLvls_CheckedChanged(object sender, EventArgs e)
         {
-            kc600.showLightLvls = chkDispLightLvls.Checked;
-            SetConfigurationChanged();
+            if (kc600.showLightLvls != chkDispLightLvls.Checked)
+            {
+                kc600.showLightLvls = chkDispLightLvls.Checked;
+                SetConfigurationChanged();
+            }
         }
             
         /// <summary>

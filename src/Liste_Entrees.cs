@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Net.Sockets;
-using DataModels;
+using static KCF600.DataModels;
 
 namespace KCF600
 {

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Threading;
-using DataModels;
+using static KCF600.DataModels;
 using KCF600.Properties;
 using System.Linq;
 
@@ -231,7 +231,9 @@ namespace KCF600
                         {
                             gvLampOuts[4, e.RowIndex].Value = 100.0;
                         }
-                        else
+                        // Written only when the text changes: Mono raises CellValueChanged even for an
+                        // equal string, which would re-enter this handler without end.
+                        else if (!val.ToString("0.0").Equals(gvLampOuts[4, e.RowIndex].Value))
                         {
                             gvLampOuts[4, e.RowIndex].Value = val.ToString("0.0");
                         }

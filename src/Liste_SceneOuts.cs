@@ -1,4 +1,3 @@
-using _BacnetDLL;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Net.Sockets;
 using System.Windows.Forms;
 using KCF600.Properties;
-using KCF600.DataModels;
+using static KCF600.DataModels;
 
 namespace KCF600
 {

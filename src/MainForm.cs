@@ -235,11 +235,13 @@ namespace KCF600
                     {
                         Application.Restart();
                     }
+                    // One answer covers every pending configuration.
+                    break;
                 }
             }
         }
 
-        private void EnableKC600relatedMenus()
+        public void EnableKC600relatedMenus()
         {
             // Make sure some are activated
             bool activate = Util.listKC600.Count > 0;
@@ -525,7 +527,9 @@ namespace KCF600
                 currentSelectedKC600 = selectedNode.Index;
             }
 
-            // Clean up the tvMain nodes.
+            // Clean up the tvMain nodes. The selection is dropped first: removing the selected node
+            // selects another old one, whose AfterSelect would index a list that may have shrunk.
+            tvMain.SelectedNode = null;
             tvMain.Nodes.Clear();
             // Sorting by name makes the position of each root node equal the position of its
             // configuration in Util.listKC600. Every handler that indexes Util.listKC600 with a
@@ -1086,12 +1090,17 @@ namespace KCF600
 
         private void miCreateInstall_Click(object sender, EventArgs e)
         {
-            new AddInstallFolder(this) { StartPosition = FormStartPosition.CenterParent }.ShowDialog();
+            AddInstallFolder dialog = new AddInstallFolder(this) { StartPosition = FormStartPosition.CenterParent };
+            // The switch waits until the dialog is closed: under Mono, SaveAll fails behind a modal dialog.
+            if (dialog.ShowDialog() == DialogResult.OK)
+                ChooseInstallFolder.MakeCurrent(this, dialog.InstallName);
         }
 
         private void miChooseInstall_Click(object sender, EventArgs e)
         {
-            new ChooseInstallFolder(this) { StartPosition = FormStartPosition.CenterParent }.ShowDialog();
+            ChooseInstallFolder dialog = new ChooseInstallFolder(this) { StartPosition = FormStartPosition.CenterParent };
+            if (dialog.ShowDialog() == DialogResult.OK)
+                ChooseInstallFolder.MakeCurrent(this, dialog.InstallName);
 
             // The chooser can leave the workspaces folder deleted. In that case the app restarts
             // so MainForm_Load can rebuild the default folders.
@@ -1126,7 +1135,7 @@ namespace KCF600
                 {
                     // The new installation folder takes the archive name without ".gz". An
                     // existing folder with that name is never overwritten.
-                    String dirName = openFileDialog.FileName.Split('\\').Last().Replace(".gz", "");
+                    String dirName = Path.GetFileNameWithoutExtension(openFileDialog.FileName);
                     // Verify that name does not already exist
                     if (!Directory.Exists(Settings.Default.Workspaces_dir + "\\" + dirName))
                     {
@@ -1364,6 +1373,9 @@ namespace KCF600
 
         private void miValidateKC600_Click(object sender, EventArgs e)
         {
+            // Commits the editor's pending edit first; under Mono, clearing an editor still
+            // waiting for validation throws.
+            forceValidating();
             scMain.Panel2.Controls.Clear();
             scMain.Panel2.Controls.Add(validationConsole);
             validationConsole.ValidateConfigurations();
@@ -1583,9 +1595,9 @@ namespace KCF600
 
                     if (Util.listKC600[selectIndex].schedulesCfg.Count < 20)
                     {
-                        // The first unused schedule number from 1 to 19 is taken. For example,
+                        // The first unused schedule number from 1 to 20 is taken. For example,
                         // with 1 and 2 in use the new one is 3, named "SCHEDULE_03".
-                        for (UInt32 idxSched = 1; idxSched < 20; idxSched++)
+                        for (UInt32 idxSched = 1; idxSched <= 20; idxSched++)
                         {
                             // Take the first schedule number that is not used yet
                             if (!Util.listKC600[selectIndex].schedulesCfg.Any(y => y.instanceNb == idxSched))
@@ -1692,7 +1704,10 @@ namespace KCF600
 
         private void miLanguage_Click(object sender, EventArgs e)
         {
-            new Language(this) { StartPosition = FormStartPosition.CenterParent }.ShowDialog();
+            // The restart comes after the dialog has closed: under Mono, Application.Exit called
+            // inside a modal dialog ends only that dialog and leaves this process running.
+            if (new Language(this) { StartPosition = FormStartPosition.CenterParent }.ShowDialog() == DialogResult.OK)
+                DisconnectWoMsg();
         }
 
         private void miAbout_Click(object sender, EventArgs e)
@@ -1725,7 +1740,12 @@ namespace KCF600
                     ms.Close();
                 }
 
-                System.Diagnostics.Process.Start(strPath);
+                // Mono's shell execute opens no document on Linux, so the desktop's opener is
+                // called there (xdg-open, from xdg-utils).
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    System.Diagnostics.Process.Start("xdg-open", "\"" + strPath.Replace('\\', '/') + "\"");
+                else
+                    System.Diagnostics.Process.Start(strPath);
             }
             catch (Exception)
             {

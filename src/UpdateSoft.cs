@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Net.Sockets;
-using DataModels;
+using static KCF600.DataModels;
 using KCF600;
 
 namespace KCF600

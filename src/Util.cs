@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Linq;
 using KCF600;
-using DataModels;
+using static KCF600.DataModels;
 
 namespace KCF600
 {
@@ -111,6 +111,30 @@ namespace KCF600
             FIXED_TIME = 0,
             SUNRISE = 1,
             SUNSET = 2
+        }
+
+        /// <summary>First index of the 2x4 option arrays: the request that the options apply to.</summary>
+        public enum BACNET_REQ_TYPE
+        {
+            REQ_OFF = 0,
+            REQ_ON = 1
+        }
+
+        /// <summary>Second index of the 2x4 option arrays.</summary>
+        public enum RAM_EVENT_OPTS_FLAGS
+        {
+            OPT_FLAG_WARNING_EN = 0,
+            OPT_FLAG_TOE_EN = 1,
+            OPT_FLAG_ON_ONLY = 2,
+            OPT_FLAG_OFF_ONLY = 3
+        }
+
+        /// <summary>Values of commConfig.commPortType.</summary>
+        public enum COMM_PORT_TYPES
+        {
+            SERIAL_232 = 0,
+            BAC_IP = 1,
+            BAC_MS_TP = 2
         }
 
         /// <summary>
@@ -859,9 +883,10 @@ namespace KCF600
                         // must equal instanceNb. Example with that six-character prefix P:
                         // "dir\P12.xml" gives "\P12.xml". Substring(7) skips the backslash and the
                         // prefix, leaving "12.xml", and splitting on '.' leaves "12". A path with
-                        // no backslash makes LastIndexOf return -1, and Substring(-1) throws. The
-                        // test runs only when the instanceNb element is present.
-                        string tmpstr = filename.Substring(filename.LastIndexOf(@"\"));
+                        // no backslash (or slash, as paths end under Mono) makes LastIndexOfAny return
+                        // -1, and Substring(-1) throws. The test runs only when the instanceNb element
+                        // is present.
+                        string tmpstr = filename.Substring(filename.LastIndexOfAny(new[] { '\\', '/' }));
                         if (tmpstr.Contains("KC600_"))
                         {
                             tmpstr = tmpstr.Substring(7);

@@ -1,0 +1,248 @@
+//------------------------------------------------------------------------------
+// Strongly typed access to Properties/Resources.resx (written in the style of the
+// class that the ResX code generator makes).
+//------------------------------------------------------------------------------
+namespace KCF600.Properties
+{
+    using System.Globalization;
+    using System.Resources;
+
+    internal class Resources
+    {
+        private static ResourceManager resourceMan;
+
+        internal static ResourceManager ResourceManager
+        {
+            get
+            {
+                if (resourceMan == null)
+                    resourceMan = new ResourceManager("KCF600.Properties.Resources", typeof(Resources).Assembly);
+                return resourceMan;
+            }
+        }
+
+        internal static CultureInfo Culture { get; set; }
+
+        private static object Get(string name) => ResourceManager.GetObject(name, Culture);
+
+        internal static string Add => ResourceManager.GetString("Add", Culture);
+        internal static string AddKC600_AlreadyExists => ResourceManager.GetString("AddKC600_AlreadyExists", Culture);
+        internal static string AddKC600_CommError => ResourceManager.GetString("AddKC600_CommError", Culture);
+        internal static string AddKC600_ConnFailed => ResourceManager.GetString("AddKC600_ConnFailed", Culture);
+        internal static string AddKC600_Existing => ResourceManager.GetString("AddKC600_Existing", Culture);
+        internal static string AddKC600_FTPConnErr => ResourceManager.GetString("AddKC600_FTPConnErr", Culture);
+        internal static string AddKC600_Invalid => ResourceManager.GetString("AddKC600_Invalid", Culture);
+        internal static string AddKC600_Success => ResourceManager.GetString("AddKC600_Success", Culture);
+        internal static System.Drawing.Icon BraretixLON => (System.Drawing.Icon)Get("BraretixLON");
+        internal static string Comm_Error => ResourceManager.GetString("Comm_Error", Culture);
+        internal static string Comm_Exception => ResourceManager.GetString("Comm_Exception", Culture);
+        internal static string CustomSave_Cancel => ResourceManager.GetString("CustomSave_Cancel", Culture);
+        internal static string CustomSave_Msg => ResourceManager.GetString("CustomSave_Msg", Culture);
+        internal static string CustomSave_SaveAll => ResourceManager.GetString("CustomSave_SaveAll", Culture);
+        internal static string CustomSave_Title => ResourceManager.GetString("CustomSave_Title", Culture);
+        internal static string CustomSave_Transmit => ResourceManager.GetString("CustomSave_Transmit", Culture);
+        internal static string CustomSave_WoSave => ResourceManager.GetString("CustomSave_WoSave", Culture);
+        internal static string Custom_No => ResourceManager.GetString("Custom_No", Culture);
+        internal static string Custom_Yes => ResourceManager.GetString("Custom_Yes", Culture);
+        internal static string Deleted_Workspace => ResourceManager.GetString("Deleted_Workspace", Culture);
+        internal static string DifferentNbOfObjects => ResourceManager.GetString("DifferentNbOfObjects", Culture);
+        internal static string ECB_DevName => ResourceManager.GetString("ECB_DevName", Culture);
+        internal static string EditTV => ResourceManager.GetString("EditTV", Culture);
+        internal static string Error_Nb_Rcv_LampOuts => ResourceManager.GetString("Error_Nb_Rcv_LampOuts", Culture);
+        internal static string Error_Nb_Rcv_LightLevels => ResourceManager.GetString("Error_Nb_Rcv_LightLevels", Culture);
+        internal static string Error_Nb_Rcv_SceneOuts => ResourceManager.GetString("Error_Nb_Rcv_SceneOuts", Culture);
+        internal static string Error_Nb_Rcv_Setpoints => ResourceManager.GetString("Error_Nb_Rcv_Setpoints", Culture);
+        internal static string Exception_DeleteTV => ResourceManager.GetString("Exception_DeleteTV", Culture);
+        internal static string Exception_Duration => ResourceManager.GetString("Exception_Duration", Culture);
+        internal static string Exception_EditTitle => ResourceManager.GetString("Exception_EditTitle", Culture);
+        internal static string Exception_NoSpecialDay => ResourceManager.GetString("Exception_NoSpecialDay", Culture);
+        internal static string Exception_Offset => ResourceManager.GetString("Exception_Offset", Culture);
+        internal static string Group_Error => ResourceManager.GetString("Group_Error", Culture);
+        internal static string Group_From_ECB => ResourceManager.GetString("Group_From_ECB", Culture);
+        internal static string Group_FromKC600 => ResourceManager.GetString("Group_FromKC600", Culture);
+        internal static string GroupOptions_ValidNb => ResourceManager.GetString("GroupOptions_ValidNb", Culture);
+        internal static string Inputs_ECB => ResourceManager.GetString("Inputs_ECB", Culture);
+        internal static string Invalid_Lon_ID => ResourceManager.GetString("Invalid_Lon_ID", Culture);
+        internal static string KC600_ConfigSave => ResourceManager.GetString("KC600_ConfigSave", Culture);
+        internal static string KC600_Greater4 => ResourceManager.GetString("KC600_Greater4", Culture);
+        internal static string KC600_InstanceAlreadyUsed => ResourceManager.GetString("KC600_InstanceAlreadyUsed", Culture);
+        internal static string KC600_InstanceNbChange => ResourceManager.GetString("KC600_InstanceNbChange", Culture);
+        internal static string KC600_IPAlreadyUsed => ResourceManager.GetString("KC600_IPAlreadyUsed", Culture);
+        internal static string KC600_UnableToReadModCard => ResourceManager.GetString("KC600_UnableToReadModCard", Culture);
+        internal static byte[] KC600_user_manual => (byte[])Get("KC600_user_manual");
+        internal static string KC600_ValidByte => ResourceManager.GetString("KC600_ValidByte", Culture);
+        internal static string KC600_ValidNb => ResourceManager.GetString("KC600_ValidNb", Culture);
+        internal static string KC600_ValidUint16 => ResourceManager.GetString("KC600_ValidUint16", Culture);
+        internal static string LampOuts_InvalidValue => ResourceManager.GetString("LampOuts_InvalidValue", Culture);
+        internal static System.Drawing.Icon Logo_Taldelio => (System.Drawing.Icon)Get("Logo_Taldelio");
+        internal static string Main_AccessPath => ResourceManager.GetString("Main_AccessPath", Culture);
+        internal static string Main_ConfirmDelECB => ResourceManager.GetString("Main_ConfirmDelECB", Culture);
+        internal static string Main_CreateDefaultDirError => ResourceManager.GetString("Main_CreateDefaultDirError", Culture);
+        internal static string Main_DefaultDirNotExist => ResourceManager.GetString("Main_DefaultDirNotExist", Culture);
+        internal static string Main_DeleteGroup => ResourceManager.GetString("Main_DeleteGroup", Culture);
+        internal static string Main_DeleteGroupMsg => ResourceManager.GetString("Main_DeleteGroupMsg", Culture);
+        internal static string Main_DeleteInvalid => ResourceManager.GetString("Main_DeleteInvalid", Culture);
+        internal static string Main_DeleteKC600 => ResourceManager.GetString("Main_DeleteKC600", Culture);
+        internal static string Main_DeleteMsg => ResourceManager.GetString("Main_DeleteMsg", Culture);
+        internal static string Main_DeleteScheduleMsg => ResourceManager.GetString("Main_DeleteScheduleMsg", Culture);
+        internal static string Main_DelTitle_ECB => ResourceManager.GetString("Main_DelTitle_ECB", Culture);
+        internal static string Main_DoesntExist => ResourceManager.GetString("Main_DoesntExist", Culture);
+        internal static string Main_existingKC600 => ResourceManager.GetString("Main_existingKC600", Culture);
+        internal static string Main_existingKC600Msg => ResourceManager.GetString("Main_existingKC600Msg", Culture);
+        internal static string Main_ExportInstallFolder => ResourceManager.GetString("Main_ExportInstallFolder", Culture);
+        internal static string Main_FileInInstallFolder => ResourceManager.GetString("Main_FileInInstallFolder", Culture);
+        internal static string Main_GroupNb => ResourceManager.GetString("Main_GroupNb", Culture);
+        internal static string Main_Groups => ResourceManager.GetString("Main_Groups", Culture);
+        internal static string Main_HelpNotFound => ResourceManager.GetString("Main_HelpNotFound", Culture);
+        internal static string Main_Inputs => ResourceManager.GetString("Main_Inputs", Culture);
+        internal static string Main_InstallExists => ResourceManager.GetString("Main_InstallExists", Culture);
+        internal static string Main_InvalidFile => ResourceManager.GetString("Main_InvalidFile", Culture);
+        internal static string Main_InvalidFiles => ResourceManager.GetString("Main_InvalidFiles", Culture);
+        internal static string Main_InvalidFileType => ResourceManager.GetString("Main_InvalidFileType", Culture);
+        internal static string Main_KamInputs => ResourceManager.GetString("Main_KamInputs", Culture);
+        internal static string Main_KC600NameExists => ResourceManager.GetString("Main_KC600NameExists", Culture);
+        internal static string Main_KC600NameExistsTitle => ResourceManager.GetString("Main_KC600NameExistsTitle", Culture);
+        internal static string Main_Lamp_Outputs => ResourceManager.GetString("Main_Lamp_Outputs", Culture);
+        internal static string Main_LightLevels => ResourceManager.GetString("Main_LightLevels", Culture);
+        internal static string Main_MaxGroupReached => ResourceManager.GetString("Main_MaxGroupReached", Culture);
+        internal static string Main_MaxReached => ResourceManager.GetString("Main_MaxReached", Culture);
+        internal static string Main_MaxSchedReached => ResourceManager.GetString("Main_MaxSchedReached", Culture);
+        internal static string Main_Outputs => ResourceManager.GetString("Main_Outputs", Culture);
+        internal static string Main_Scenes => ResourceManager.GetString("Main_Scenes", Culture);
+        internal static string Main_ScheduleNb => ResourceManager.GetString("Main_ScheduleNb", Culture);
+        internal static string Main_Schedules => ResourceManager.GetString("Main_Schedules", Culture);
+        internal static string Main_Select_ECB => ResourceManager.GetString("Main_Select_ECB", Culture);
+        internal static string Main_SelectGroup => ResourceManager.GetString("Main_SelectGroup", Culture);
+        internal static string Main_SelectKC600 => ResourceManager.GetString("Main_SelectKC600", Culture);
+        internal static string Main_SelectSchedule => ResourceManager.GetString("Main_SelectSchedule", Culture);
+        internal static string Main_Setpoints => ResourceManager.GetString("Main_Setpoints", Culture);
+        internal static string Main_XMLFile => ResourceManager.GetString("Main_XMLFile", Culture);
+        internal static string Main_ZipFiles => ResourceManager.GetString("Main_ZipFiles", Culture);
+        internal static byte[] Manuel_utilisateur_KC600 => (byte[])Get("Manuel_utilisateur_KC600");
+        internal static string MaximumReached => ResourceManager.GetString("MaximumReached", Culture);
+        internal static string ModCard_Disconnected => ResourceManager.GetString("ModCard_Disconnected", Culture);
+        internal static string NameAlreadyUsedByKC600 => ResourceManager.GetString("NameAlreadyUsedByKC600", Culture);
+        internal static string NameAlreadyUsedByObj => ResourceManager.GetString("NameAlreadyUsedByObj", Culture);
+        internal static string NbOfObjectsRx => ResourceManager.GetString("NbOfObjectsRx", Culture);
+        internal static string None => ResourceManager.GetString("None", Culture);
+        internal static string OFF => ResourceManager.GetString("OFF", Culture);
+        internal static string ON => ResourceManager.GetString("ON", Culture);
+        internal static string OPTIONS => ResourceManager.GetString("OPTIONS", Culture);
+        internal static string PassChange_ConnErr => ResourceManager.GetString("PassChange_ConnErr", Culture);
+        internal static string ReadCdg_ExSchedInvDateType => ResourceManager.GetString("ReadCdg_ExSchedInvDateType", Culture);
+        internal static string ReadCdg_ExSchedRefCalErr => ResourceManager.GetString("ReadCdg_ExSchedRefCalErr", Culture);
+        internal static string ReadCfg_apduRetries => ResourceManager.GetString("ReadCfg_apduRetries", Culture);
+        internal static string ReadCfg_apduRetriesTimeout => ResourceManager.GetString("ReadCfg_apduRetriesTimeout", Culture);
+        internal static string ReadCfg_apduTimeout => ResourceManager.GetString("ReadCfg_apduTimeout", Culture);
+        internal static string ReadCfg_CalInvalidDate => ResourceManager.GetString("ReadCfg_CalInvalidDate", Culture);
+        internal static string ReadCfg_CalInvalidId => ResourceManager.GetString("ReadCfg_CalInvalidId", Culture);
+        internal static string ReadCfg_CalInvalidType => ResourceManager.GetString("ReadCfg_CalInvalidType", Culture);
+        internal static string ReadCfg_CalTooMuch => ResourceManager.GetString("ReadCfg_CalTooMuch", Culture);
+        internal static string ReadCfg_CardSameId => ResourceManager.GetString("ReadCfg_CardSameId", Culture);
+        internal static string ReadCfg_Exception => ResourceManager.GetString("ReadCfg_Exception", Culture);
+        internal static string ReadCfg_ExSchedInvType => ResourceManager.GetString("ReadCfg_ExSchedInvType", Culture);
+        internal static string ReadCfg_GroupNameTaken => ResourceManager.GetString("ReadCfg_GroupNameTaken", Culture);
+        internal static string ReadCfg_GroupnvalidId => ResourceManager.GetString("ReadCfg_GroupnvalidId", Culture);
+        internal static string ReadCfg_GroupSameId => ResourceManager.GetString("ReadCfg_GroupSameId", Culture);
+        internal static string ReadCfg_InputCardIdInvalidType => ResourceManager.GetString("ReadCfg_InputCardIdInvalidType", Culture);
+        internal static string ReadCfg_InputInvalidCard => ResourceManager.GetString("ReadCfg_InputInvalidCard", Culture);
+        internal static string ReadCfg_InputInvalidId => ResourceManager.GetString("ReadCfg_InputInvalidId", Culture);
+        internal static string ReadCfg_InputInvCardId => ResourceManager.GetString("ReadCfg_InputInvCardId", Culture);
+        internal static string ReadCfg_InputInvIDCardKC600 => ResourceManager.GetString("ReadCfg_InputInvIDCardKC600", Culture);
+        internal static string ReadCfg_InputNameTaken => ResourceManager.GetString("ReadCfg_InputNameTaken", Culture);
+        internal static string ReadCfg_InputNbNoMatch => ResourceManager.GetString("ReadCfg_InputNbNoMatch", Culture);
+        internal static string ReadCfg_InputNoCardId => ResourceManager.GetString("ReadCfg_InputNoCardId", Culture);
+        internal static string ReadCfg_InputsSameInst => ResourceManager.GetString("ReadCfg_InputsSameInst", Culture);
+        internal static string ReadCfg_InstFileNbInvalid => ResourceManager.GetString("ReadCfg_InstFileNbInvalid", Culture);
+        internal static string ReadCfg_InvalidInst => ResourceManager.GetString("ReadCfg_InvalidInst", Culture);
+        internal static string ReadCfg_LampInvalidRelay => ResourceManager.GetString("ReadCfg_LampInvalidRelay", Culture);
+        internal static string ReadCfg_LampNameTaken => ResourceManager.GetString("ReadCfg_LampNameTaken", Culture);
+        internal static string ReadCfg_LampSameInst => ResourceManager.GetString("ReadCfg_LampSameInst", Culture);
+        internal static string ReadCfg_LightLevelNameTaken => ResourceManager.GetString("ReadCfg_LightLevelNameTaken", Culture);
+        internal static string ReadCfg_LightLevelSameInst => ResourceManager.GetString("ReadCfg_LightLevelSameInst", Culture);
+        internal static string ReadCfg_NameTaken => ResourceManager.GetString("ReadCfg_NameTaken", Culture);
+        internal static string ReadCfg_OutCardIdInvalidType => ResourceManager.GetString("ReadCfg_OutCardIdInvalidType", Culture);
+        internal static string ReadCfg_OutInvalidCard => ResourceManager.GetString("ReadCfg_OutInvalidCard", Culture);
+        internal static string ReadCfg_OutInvalidId => ResourceManager.GetString("ReadCfg_OutInvalidId", Culture);
+        internal static string ReadCfg_OutInvCardId => ResourceManager.GetString("ReadCfg_OutInvCardId", Culture);
+        internal static string ReadCfg_OutInvIDCardKC600 => ResourceManager.GetString("ReadCfg_OutInvIDCardKC600", Culture);
+        internal static string ReadCfg_OutKC600SameId => ResourceManager.GetString("ReadCfg_OutKC600SameId", Culture);
+        internal static string ReadCfg_OutNameTaken => ResourceManager.GetString("ReadCfg_OutNameTaken", Culture);
+        internal static string ReadCfg_OutNbNoMatch => ResourceManager.GetString("ReadCfg_OutNbNoMatch", Culture);
+        internal static string ReadCfg_OutNoCardId => ResourceManager.GetString("ReadCfg_OutNoCardId", Culture);
+        internal static string ReadCfg_OutSameId => ResourceManager.GetString("ReadCfg_OutSameId", Culture);
+        internal static string ReadCfg_SceneInvalidOccupancy => ResourceManager.GetString("ReadCfg_SceneInvalidOccupancy", Culture);
+        internal static string ReadCfg_SceneNameTaken => ResourceManager.GetString("ReadCfg_SceneNameTaken", Culture);
+        internal static string ReadCfg_SceneSameInst => ResourceManager.GetString("ReadCfg_SceneSameInst", Culture);
+        internal static string ReadCfg_SchedInvalidId => ResourceManager.GetString("ReadCfg_SchedInvalidId", Culture);
+        internal static string ReadCfg_SchedNameTaken => ResourceManager.GetString("ReadCfg_SchedNameTaken", Culture);
+        internal static string ReadCfg_SetpointNameTaken => ResourceManager.GetString("ReadCfg_SetpointNameTaken", Culture);
+        internal static string ReadCfg_SetpointSameInst => ResourceManager.GetString("ReadCfg_SetpointSameInst", Culture);
+        internal static string ReadCfg_VendorId => ResourceManager.GetString("ReadCfg_VendorId", Culture);
+        internal static string ReadCurrentCfgInKC600 => ResourceManager.GetString("ReadCurrentCfgInKC600", Culture);
+        internal static System.Drawing.Bitmap refresh => (System.Drawing.Bitmap)Get("refresh");
+        internal static string Refresh_btnToolTip => ResourceManager.GetString("Refresh_btnToolTip", Culture);
+        internal static string Refresh_CommError => ResourceManager.GetString("Refresh_CommError", Culture);
+        internal static string Refresh_ConnectFail => ResourceManager.GetString("Refresh_ConnectFail", Culture);
+        internal static string Refresh_DifferentFiles => ResourceManager.GetString("Refresh_DifferentFiles", Culture);
+        internal static string Refresh_DiffInst => ResourceManager.GetString("Refresh_DiffInst", Culture);
+        internal static string Refresh_Exception => ResourceManager.GetString("Refresh_Exception", Culture);
+        internal static string Refresh_FTPError => ResourceManager.GetString("Refresh_FTPError", Culture);
+        internal static string Refresh_InvalidFile => ResourceManager.GetString("Refresh_InvalidFile", Culture);
+        internal static string Refresh_NoDiff => ResourceManager.GetString("Refresh_NoDiff", Culture);
+        internal static string Refresh_Processing => ResourceManager.GetString("Refresh_Processing", Culture);
+        internal static string Refresh_Status => ResourceManager.GetString("Refresh_Status", Culture);
+        internal static string Refresh_Update => ResourceManager.GetString("Refresh_Update", Culture);
+        internal static string Refresh_UpdateFailed => ResourceManager.GetString("Refresh_UpdateFailed", Culture);
+        internal static string Refresh_UpdateSuccess => ResourceManager.GetString("Refresh_UpdateSuccess", Culture);
+        internal static string Register_AdminRightsReq => ResourceManager.GetString("Register_AdminRightsReq", Culture);
+        internal static string Register_InvalidKey => ResourceManager.GetString("Register_InvalidKey", Culture);
+        internal static string Register_noText => ResourceManager.GetString("Register_noText", Culture);
+        internal static string Register_Success => ResourceManager.GetString("Register_Success", Culture);
+        internal static string RELINQUISH => ResourceManager.GetString("RELINQUISH", Culture);
+        internal static string ResetPolarFor1ECB => ResourceManager.GetString("ResetPolarFor1ECB", Culture);
+        internal static string ResetPolarity_1KC600_Title => ResourceManager.GetString("ResetPolarity_1KC600_Title", Culture);
+        internal static string ResetPolarity_Completed_Msg => ResourceManager.GetString("ResetPolarity_Completed_Msg", Culture);
+        internal static string ResetPolarity_KC600s_Title => ResourceManager.GetString("ResetPolarity_KC600s_Title", Culture);
+        internal static string ResetPolarity_Many_Msg => ResourceManager.GetString("ResetPolarity_Many_Msg", Culture);
+        internal static string ResetPolarity_None_Msg => ResourceManager.GetString("ResetPolarity_None_Msg", Culture);
+        internal static string ResetPolarity_One_Msg => ResourceManager.GetString("ResetPolarity_One_Msg", Culture);
+        internal static string Save => ResourceManager.GetString("Save", Culture);
+        internal static string Scene_InvalidValue => ResourceManager.GetString("Scene_InvalidValue", Culture);
+        internal static string Schedule_DeleteConfirm => ResourceManager.GetString("Schedule_DeleteConfirm", Culture);
+        internal static string Schedule_Sunrise => ResourceManager.GetString("Schedule_Sunrise", Culture);
+        internal static string Schedule_Sunset => ResourceManager.GetString("Schedule_Sunset", Culture);
+        internal static string Send => ResourceManager.GetString("Send", Culture);
+        internal static string SendDateTime_Invalid => ResourceManager.GetString("SendDateTime_Invalid", Culture);
+        internal static string Setpoint_InvalidValue => ResourceManager.GetString("Setpoint_InvalidValue", Culture);
+        internal static string Special_EditTitle => ResourceManager.GetString("Special_EditTitle", Culture);
+        internal static string Special_ExistingName => ResourceManager.GetString("Special_ExistingName", Culture);
+        internal static string Special_NoName => ResourceManager.GetString("Special_NoName", Culture);
+        internal static string State_Error => ResourceManager.GetString("State_Error", Culture);
+        internal static string State_Off => ResourceManager.GetString("State_Off", Culture);
+        internal static string State_On => ResourceManager.GetString("State_On", Culture);
+        internal static string Title_DifferentCfg => ResourceManager.GetString("Title_DifferentCfg", Culture);
+        internal static System.Drawing.Bitmap transmit => (System.Drawing.Bitmap)Get("transmit");
+        internal static string Transmit_btnToolTip => ResourceManager.GetString("Transmit_btnToolTip", Culture);
+        internal static string Transmit_Exception => ResourceManager.GetString("Transmit_Exception", Culture);
+        internal static string Transmit_InvalidFile => ResourceManager.GetString("Transmit_InvalidFile", Culture);
+        internal static string Transmit_Success => ResourceManager.GetString("Transmit_Success", Culture);
+        internal static System.Drawing.Bitmap update_soft => (System.Drawing.Bitmap)Get("update_soft");
+        internal static string UpdateSoft_SelectFile => ResourceManager.GetString("UpdateSoft_SelectFile", Culture);
+        internal static string UpdateSoft_Test => ResourceManager.GetString("UpdateSoft_Test", Culture);
+        internal static string UserConn_AdminRightsReq => ResourceManager.GetString("UserConn_AdminRightsReq", Culture);
+        internal static string UserConn_InvalidPass => ResourceManager.GetString("UserConn_InvalidPass", Culture);
+        internal static string Warning => ResourceManager.GetString("Warning", Culture);
+        internal static string Install_InvalidName => ResourceManager.GetString("Install_InvalidName", Culture);
+        internal static string Install_SaveChanges => ResourceManager.GetString("Install_SaveChanges", Culture);
+        internal static string Install_ConfirmDelete => ResourceManager.GetString("Install_ConfirmDelete", Culture);
+        internal static string Schedule_DeleteException => ResourceManager.GetString("Schedule_DeleteException", Culture);
+        internal static string Special_Delete => ResourceManager.GetString("Special_Delete", Culture);
+        internal static string Special_Rule => ResourceManager.GetString("Special_Rule", Culture);
+        internal static string Special_Counts => ResourceManager.GetString("Special_Counts", Culture);
+        internal static string Special_AllMonths => ResourceManager.GetString("Special_AllMonths", Culture);
+        internal static string PassChange_NoMatch => ResourceManager.GetString("PassChange_NoMatch", Culture);
+        internal static string PassChange_Done => ResourceManager.GetString("PassChange_Done", Culture);
+        internal static string PassChange_AdminRightsReq => ResourceManager.GetString("PassChange_AdminRightsReq", Culture);
+    }
+}

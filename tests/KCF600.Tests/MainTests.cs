@@ -1,0 +1,186 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using KCF600.Properties;
+using Xunit;
+
+namespace KCF600.Tests
+{
+    /// <summary>Login, the main window and its File and KC600 menus.</summary>
+    public class MainTests
+    {
+        private static string ConfigFile(string workspace, uint instanceNb)
+        {
+            return Path.Combine(workspace, "Default", "KC600_" + instanceNb + ".xml");
+        }
+
+        private static void SelectController(MainForm main, int idx)
+        {
+            TreeView tree = Ui.Field<TreeView>(main, "tvMain");
+            tree.SelectedNode = tree.Nodes[idx];
+        }
+
+        [Fact]
+        public void ViewerLogsInAndSeesControllersWithConfigurationMenusHidden()
+        {
+            Ui.Run(() =>
+            {
+                Ui.NewWorkspace("KC600_1001.xml", "KC600_1002.xml");
+                MainForm main = Ui.Login(0, "pass0");
+
+                Assert.Equal("KCF600 - Installation : Default", main.Text);
+                TreeView tree = Ui.Field<TreeView>(main, "tvMain");
+                Assert.Equal(new[] { "? - Atelier", "? - Hall" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.Equal(new[] { Resources.Main_Inputs, Resources.Main_KamInputs, Resources.Main_Outputs, Resources.Main_Lamp_Outputs,
+                    Resources.Main_Scenes, Resources.Main_Setpoints, Resources.Main_LightLevels, "Versions" },
+                    tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Assert.IsType<KC600>(Ui.Field<SplitContainer>(main, "scMain").Panel2.Controls[0]);
+                Assert.False(Ui.Field<ToolStripMenuItem>(main, "miKC600").Available);
+                Assert.False(Ui.Field<ToolStripMenuItem>(main, "miCreateInstall").Enabled);
+                Assert.False(Ui.Field<ToolStripMenuItem>(main, "miAdmin").Available);
+                // Not registered: no group or schedule menu.
+                Assert.False(Ui.Field<ToolStripMenuItem>(main, "miGroup").Available);
+                Assert.False(Ui.Field<ToolStripMenuItem>(main, "miSchedules").Available);
+            });
+        }
+
+        [Fact]
+        public void WrongPasswordIsRefusedAndTheRightOneAccepted()
+        {
+            Ui.Run(() =>
+            {
+                Ui.NewWorkspace();
+                Ui.OnDialog<UserConnect>(login =>
+                {
+                    Ui.Field<ComboBox>(login, "cbUserType").SelectedIndex = 1;
+                    Ui.Field<TextBox>(login, "txtPassword").Text = "pass0";
+                    Ui.Field<Button>(login, "btnConnect").PerformClick();
+                    Assert.True(login.Visible);
+                    Assert.Contains(Ui.Messages, m => m.Contains(Resources.UserConn_InvalidPass));
+                    Ui.Field<TextBox>(login, "txtPassword").Text = "pass1";
+                    Ui.Field<Button>(login, "btnConnect").PerformClick();
+                });
+                MainForm main = new MainForm();
+                main.Show();
+                Assert.True(main.UserCanChangeConfig);
+            });
+        }
+
+        [Fact]
+        public void MadeUpRegistrationKeyIsRefused()
+        {
+            Ui.Run(() =>
+            {
+                Ui.NewWorkspace();
+                Ui.OnDialog<RegisterApp>(register =>
+                {
+                    Ui.Field<TextBox>(register, "txtKey").Text = "bWFkZS11cCBrZXkgMTIzNDU2Nzg5MDEyMzQ1Ng==";
+                    Ui.Field<Button>(register, "btnRegister").PerformClick();
+                    register.Close();
+                });
+                Ui.OnDialog<UserConnect>(login =>
+                {
+                    Ui.Call(login, "lnkRegister_LinkClicked", login, null);
+                    Ui.Field<TextBox>(login, "txtPassword").Text = "pass0";
+                    Ui.Field<Button>(login, "btnConnect").PerformClick();
+                });
+                MainForm main = new MainForm();
+                main.Show();
+
+                Assert.Contains(Ui.Messages, m => m.Contains(Resources.Register_InvalidKey));
+                Assert.False(main.GetAppIsRegistered());
+            });
+        }
+
+        [Fact]
+        public void FirstRunCreatesTheWorkspaceFolder()
+        {
+            Ui.Run(() =>
+            {
+                string workspace = Ui.NewWorkspace();
+                Directory.Delete(workspace, true);
+                Ui.Login(0, "pass0");
+
+                Assert.True(Directory.Exists(Path.Combine(workspace, "Default")));
+                Assert.Contains(Ui.Messages, m => m.Contains(Resources.Main_DefaultDirNotExist));
+            });
+        }
+
+        [Fact]
+        public void RenamedControllerIsSavedToItsFile()
+        {
+            Ui.Run(() =>
+            {
+                string workspace = Ui.NewWorkspace("KC600_1001.xml");
+                MainForm main = Ui.Login(1, "pass1");
+                SelectController(main, 0);
+                KC600 editor = (KC600)Ui.Field<SplitContainer>(main, "scMain").Panel2.Controls[0];
+
+                Ui.Field<TextBox>(editor, "txtName").Text = "Atelier Nord";
+                Ui.Call(editor, "txtName_Leave", editor, null);
+                Ui.Menu(main, "miSave");
+
+                Assert.Equal("Atelier Nord", Util.listKC600[0].name);
+                Assert.Contains("<name>Atelier Nord</name>", File.ReadAllText(ConfigFile(workspace, 1001)));
+            });
+        }
+
+        [Fact]
+        public void SelectingControllersDoesNotMarkThemChanged()
+        {
+            Ui.Run(() =>
+            {
+                Ui.NewWorkspace("KC600_1001.xml", "KC600_1002.xml");
+                Util.listKC600.Clear();
+                MainForm main = Ui.Login(1, "pass1");
+                Util.listKC600[1].showLamps = !Util.listKC600[0].showLamps;
+                Util.listKC600[1].showScenes = !Util.listKC600[0].showScenes;
+                SelectController(main, 1);
+                SelectController(main, 0);
+
+                Assert.All(Util.listKC600, config => Assert.False(config.changeOccured));
+                KC600 editor = (KC600)Ui.Field<SplitContainer>(main, "scMain").Panel2.Controls[0];
+                Assert.Equal(Util.listKC600[0].showLamps, Ui.Field<CheckBox>(editor, "chkDispLamps").Checked);
+            });
+        }
+
+        [Fact]
+        public void ControllerIsExportedImportedAndDeleted()
+        {
+            Ui.Run(() =>
+            {
+                string workspace = Ui.NewWorkspace("KC600_1001.xml");
+                string exported = Path.Combine(workspace, "exported.xml");
+                MainForm main = Ui.Login(1, "pass1");
+                SelectController(main, 0);
+
+                Ui.OnFileDialog(exported);
+                Ui.Menu(main, "miExport");
+                Assert.True(File.Exists(exported));
+
+                Ui.OnFileDialog(Path.Combine(Ui.Samples, "KC600_1002.xml"));
+                Ui.Menu(main, "miImport");
+                Assert.Equal(2, Util.listKC600.Count);
+                Assert.True(File.Exists(ConfigFile(workspace, 1002)));
+
+                SelectController(main, 1);
+                Ui.OnDialog<CustomYesNoMessageBox>(box => Ui.Field<Button>(box, "btnYes").PerformClick());
+                Ui.Menu(main, "miDelKC600");
+                Assert.False(File.Exists(ConfigFile(workspace, 1002)));
+                Assert.Single(Util.listKC600);
+            });
+        }
+
+        [Fact]
+        public void YesNoBoxClosedWithoutAnswerSaysNo()
+        {
+            Ui.Run(() =>
+            {
+                Ui.OnDialog<CustomYesNoMessageBox>(box => Ui.Field<Button>(box, "btnYes").PerformClick());
+                Assert.Equal((int)CustomYesNoMessageBox.BtnClick.Yes, CustomYesNoMessageBox.ShowBox("a", "b"));
+                Ui.OnDialog<CustomYesNoMessageBox>(box => box.Close());
+                Assert.Equal((int)CustomYesNoMessageBox.BtnClick.No, CustomYesNoMessageBox.ShowBox("a", "b"));
+            });
+        }
+    }
+}
