@@ -1373,9 +1373,6 @@ namespace KCF600
 
         private void miValidateKC600_Click(object sender, EventArgs e)
         {
-            // Commits the editor's pending edit first; under Mono, clearing an editor still
-            // waiting for validation throws.
-            forceValidating();
             scMain.Panel2.Controls.Clear();
             scMain.Panel2.Controls.Add(validationConsole);
             validationConsole.ValidateConfigurations();
@@ -1798,6 +1795,10 @@ namespace KCF600
         private void mainMenu_MenuActivate(object sender, EventArgs e)
         {
             mainMenu.Focus();
+            // Under Mono focusing the menu strip does not validate the editor, and a command that
+            // then clears or rebuilds it throws: focus moves on to the tree, which commits the
+            // pending edit.
+            forceValidating();
         }
 
         /// <summary>
