@@ -85,6 +85,8 @@ namespace KCF600
             this.gvInputs.RowHeadersDefaultCellStyle = dataGridViewCellStyle7;
             this.gvInputs.RowHeadersVisible = false;
             this.gvInputs.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvInputs_CellValidated);
+            // Mono raises CellValidated before it commits the typed value; CellEndEdit runs the handler again after it.
+            this.gvInputs.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvInputs_CellValidated);
             // 
             // ColID
             // 

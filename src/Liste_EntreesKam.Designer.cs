@@ -86,6 +86,8 @@ namespace KCF600
             this.gvKamInputs.RowHeadersDefaultCellStyle = dataGridViewCellStyle3;
             this.gvKamInputs.RowHeadersVisible = false;
             this.gvKamInputs.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvKamInputs_CellValidated);
+            // Mono raises CellValidated before it commits the typed value; CellEndEdit runs the handler again after it.
+            this.gvKamInputs.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvKamInputs_CellValidated);
             // 
             // btnRefresh
             // 

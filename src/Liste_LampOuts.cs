@@ -544,6 +544,8 @@ namespace KCF600
             this.gvLampOuts.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.gvLampOuts.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvLampOuts_CellContentClick);
             this.gvLampOuts.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvLampOuts_CellValidated);
+            // Mono raises CellValidated before it commits the typed value; CellEndEdit runs the handler again after it.
+            this.gvLampOuts.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvLampOuts_CellValidated);
             this.gvLampOuts.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvLampOuts_CellValueChanged);
             // 
             // dataGridViewButtonColumn1

@@ -101,6 +101,8 @@ namespace KCF600
             this.gvSceneOuts.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.gvSceneOuts.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvSceneOuts_CellContentClick);
             this.gvSceneOuts.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvSceneOuts_CellValidated);
+            // Mono raises CellValidated before it commits the typed value; CellEndEdit runs the handler again after it.
+            this.gvSceneOuts.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvSceneOuts_CellValidated);
             this.gvSceneOuts.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvSceneOuts_CellValueChanged);
             // 
             // ColID

@@ -382,6 +382,8 @@ namespace KCF600
             this.gvSetpoints.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.gvSetpoints.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvSetpoints_CellContentClick);
             this.gvSetpoints.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvSetpoints_CellValidated);
+            // Mono raises CellValidated before it commits the typed value; CellEndEdit runs the handler again after it.
+            this.gvSetpoints.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvSetpoints_CellValidated);
             this.gvSetpoints.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvSetpoints_CellValueChanged);
             // 
             // btnRefresh

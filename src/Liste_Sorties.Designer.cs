@@ -88,6 +88,8 @@ namespace KCF600
             this.gvOutputs.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.CellSelect;
             this.gvOutputs.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvOutputs_CellContentClick);
             this.gvOutputs.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvOutputs_CellValidated);
+            // Mono raises CellValidated before it commits the typed value; CellEndEdit runs the handler again after it.
+            this.gvOutputs.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.gvOutputs_CellValidated);
             // 
             // dataGridViewButtonColumn1
             // 
