@@ -124,14 +124,14 @@ namespace KCF600
         }
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            newCopyGroupBox.Dispose();
+            newCopyGroupBox.Close();
         }
         private void btnChoose_Click(object sender, EventArgs e)
         {
             // SelectedIndex maps straight to Util.listKC600 because of the fill order in
             // CopyGroup_Load.
             rVal = cbKC600.SelectedIndex;
-            newCopyGroupBox.Dispose();
+            newCopyGroupBox.Close();
         }
     }
 }

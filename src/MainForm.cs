@@ -886,7 +886,7 @@ namespace KCF600
                 {
                     // A file inside the current workspace is refused, because the import copies
                     // the file into that same folder.
-                    if (!ShowDialog.FileName.Contains(Settings.Default.Workspaces_dir + Settings.Default.current_workspace))
+                    if (!ShowDialog.FileName.Replace('\\', '/').Contains((Settings.Default.Workspaces_dir + Settings.Default.current_workspace).Replace('\\', '/')))
                     {
                         DataModels.objKC600_Config configRead = new DataModels.objKC600_Config();
                         String msgErr = Util.ParseKC600Config(configRead, ShowDialog.FileName);
@@ -984,7 +984,7 @@ namespace KCF600
                     if (ShowDialog.ShowDialog() == DialogResult.OK)
                     {
                         // Exporting into the current workspace folder is refused.
-                        if (!ShowDialog.FileName.Contains(Settings.Default.Workspaces_dir + Settings.Default.current_workspace))
+                        if (!ShowDialog.FileName.Replace('\\', '/').Contains((Settings.Default.Workspaces_dir + Settings.Default.current_workspace).Replace('\\', '/')))
                         {
                             File.Copy(Settings.Default.Workspaces_dir + Settings.Default.current_workspace + "\\KC600_" 
                             + Util.listKC600[tvMain.SelectedNode.Index].instanceNb.ToString() + ".xml", ShowDialog.FileName, true);

@@ -193,6 +193,7 @@ namespace KCF600
                 // The schedules stay sorted by name as MainForm adds them, so that a tree node's
                 // index is the schedule's index.
                 kc600.schedulesCfg = kc600.schedulesCfg.OrderBy(x => x.name).ToList();
+                idxSchedule = kc600.schedulesCfg.IndexOf(schedule);
                 SetConfigChanged();
                 mainFormObj.UpdateScheduleTreeView(idxKC600);
                 mainFormObj.SelectSchedule(idxKC600, kc600.schedulesCfg.IndexOf(schedule));

@@ -152,6 +152,12 @@ namespace KCF600.Tests
             Assert.Equal(new[] { "Hall : OUT_01" }, Items(editor, "lbOutputs"));
             // The input requests stay with the controller they came from.
             Assert.Empty(Items(editor, "lbInputs"));
+
+            // The main window is usable again and KC600 > Save writes the copy.
+            Assert.True(main.Enabled);
+            Ui.Field<TreeView>(main, "tvMain").SelectedNode = Ui.Field<TreeView>(main, "tvMain").Nodes[0];
+            Ui.Menu(main, "miSave");
+            Assert.Contains("<name>BIN_OUT_GROUP_01</name>", File.ReadAllText(Path.Combine(Settings.Default.Workspaces_dir, "Default", "KC600_1001.xml")));
         });
 
         [Fact]

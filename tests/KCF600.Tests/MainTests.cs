@@ -168,6 +168,18 @@ namespace KCF600.Tests
                 Ui.Menu(main, "miDelKC600");
                 Assert.False(File.Exists(ConfigFile(workspace, 1002)));
                 Assert.Single(Util.listKC600);
+
+                // A file of the current installation is neither imported nor an export target.
+                Ui.OnDialog<CustomYesNoMessageBox>(box => Ui.Field<Button>(box, "btnYes").PerformClick());
+                Ui.OnFileDialog(ConfigFile(workspace, 1001));
+                Ui.Menu(main, "miImport");
+                Assert.Contains(Ui.Messages, m => m.Contains(Resources.Main_FileInInstallFolder));
+                Assert.True(File.Exists(ConfigFile(workspace, 1001)));
+                SelectController(main, 0);
+                Ui.OnFileDialog(Path.Combine(workspace, "Default", "copy.xml"));
+                Ui.Menu(main, "miExport");
+                Assert.Contains(Ui.Messages, m => m.Contains(Resources.Main_ExportInstallFolder));
+                Assert.False(File.Exists(Path.Combine(workspace, "Default", "copy.xml")));
             });
         }
 

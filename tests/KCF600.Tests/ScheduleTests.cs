@@ -69,22 +69,28 @@ namespace KCF600.Tests
         {
             Ui.Run(() =>
             {
-                MainForm main = Start(1, "KC600_1001.xml");
+                MainForm main = Start(1, "KC600_1002.xml");
                 Schedule editor = AddSchedule(main, 0);
-                Assert.Equal("SCHEDULE_01", Tree(main).SelectedNode.Text);
+                Assert.Equal("SCHEDULE_02", Tree(main).SelectedNode.Text);
                 TextBox name = Ui.Field<TextBox>(editor, "txtName");
-                Assert.Equal("SCHEDULE_01", name.Text);
+                Assert.Equal("SCHEDULE_02", name.Text);
 
                 name.Text = Util.listKC600[0].outputCfg[0].name;
                 Ui.Call(editor, "txtName_Leave", null, EventArgs.Empty);
                 Assert.Contains(Ui.Messages, m => m.Contains(Resources.NameAlreadyUsedByObj));
-                Assert.Equal("SCHEDULE_01", name.Text);
+                Assert.Equal("SCHEDULE_02", name.Text);
 
+                // Focus goes from the Name box to the Description box, as Tab moves it.
+                objSchedule other = Util.listKC600[0].schedulesCfg[0];
+                string otherDescr = other.description;
+                name.Select();
                 name.Text = "Night";
-                Ui.Call(editor, "txtName_Leave", null, EventArgs.Empty);
-                Assert.Equal("Night", Util.listKC600[0].schedulesCfg[0].name);
+                Ui.Field<TextBox>(editor, "txtDescr").Select();
+                Assert.Equal(new[] { "Night", "SCHEDULE_01" }, Util.listKC600[0].schedulesCfg.Select(x => x.name));
+                Assert.Equal(otherDescr, other.description);
+                Assert.True(other.descr_BasedOnModel);
                 Assert.Equal("Night", Tree(main).SelectedNode.Text);
-                Assert.Equal("X - Atelier", Tree(main).Nodes[0].Text);
+                Assert.Equal("X - Hall", Tree(main).Nodes[0].Text);
             });
         }
 
