@@ -199,8 +199,8 @@ namespace KCF600
                             // Verification dans les fichier du workspace
                             if (!System.IO.File.Exists(Settings.Default.Workspaces_dir + Settings.Default.current_workspace + "\\KC600_" + newInstanceNb + ".xml"))
                             {
-                                // Supprimer l'ancien fichier
-                                System.IO.File.Delete(Settings.Default.Workspaces_dir + Settings.Default.current_workspace + "\\KC600_" + kc600.instanceNb + ".xml");
+                                // The old file is deleted only after the save below, so a failed
+                                // save leaves it in place.
                             }
                             else
                             {
@@ -287,7 +287,7 @@ namespace KCF600
                         // group update above may have flagged other controllers. The file name
                         // comes from each config's current instanceNb. This controller has already
                         // been given the new number, so it is written as, for example,
-                        // KC600_1234.xml, and its old file was deleted above.
+                        // KC600_1234.xml, and its old file is deleted after the loop.
                         foreach (objKC600_Config xmlKC600 in Util.listKC600)
                         {
                             if (xmlKC600.changeOccured)
@@ -298,6 +298,8 @@ namespace KCF600
                                 xmlKC600.changeOccured = false;
                             }
                         }
+                        // Supprimer l'ancien fichier
+                        System.IO.File.Delete(Settings.Default.Workspaces_dir + Settings.Default.current_workspace + "\\KC600_" + oldInstanceNb + ".xml");
                         kc600.changeOccured = false;
                         // This is set after the save loop so the controller is still marked for
                         // transfer, even though its file on disk is now current.
@@ -317,11 +319,12 @@ namespace KCF600
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 // Any exception raised inside the try, not only from the parse, ends here and puts
-                // the stored number back in the box.
-                MessageBox.Show(Resources.KC600_ValidNb);
+                // the stored number back in the box. A file that cannot be deleted or saved shows
+                // its own message rather than the invalid-number one.
+                MessageBox.Show(ex is FormatException || ex is OverflowException ? Resources.KC600_ValidNb : ex.Message);
                 txtInstanceNb.Text = kc600.instanceNb.ToString();
             }
         }
@@ -350,10 +353,11 @@ namespace KCF600
                 float tmpFloat = float.Parse(txtLongitude.Text);
                 // float.Parse uses the current culture, so the decimal separator depends on the
                 // Windows regional settings; a French system expects "45,5". A value beyond ±180
-                // shows a message and leaves the stored longitude as it was.
+                // shows a message, leaves the stored longitude as it was and shows it again.
                 if (Math.Abs(tmpFloat) > 180)
                 {
                     MessageBox.Show(Resources.KC600_ValidNb);
+                    txtLongitude.Text = kc600.longitude.ToString();
                 }
                 else if (kc600.longitude != tmpFloat)
                 {
@@ -380,6 +384,7 @@ namespace KCF600
                 if (Math.Abs(tmpFloat) > 90)
                 {
                     MessageBox.Show(Resources.KC600_ValidNb);
+                    txtLatitude.Text = kc600.latitude.ToString();
                 }
                 else if (kc600.latitude != tmpFloat)
                 {
@@ -837,10 +842,11 @@ namespace KCF600
         {
             try
             {
-                // Convert.ToUInt32 accepts any value up to uint.MaxValue here.
-                if (kc600.commConfig.bacnet_IP_Port != Convert.ToUInt32(txtBACnetPort.Text))
+                // Convert.ToUInt16 limits the port to 0–65535; larger or negative values land in
+                // the catch.
+                if (kc600.commConfig.bacnet_IP_Port != Convert.ToUInt16(txtBACnetPort.Text))
                 {
-                    kc600.commConfig.bacnet_IP_Port = Convert.ToUInt32(txtBACnetPort.Text);
+                    kc600.commConfig.bacnet_IP_Port = Convert.ToUInt16(txtBACnetPort.Text);
                     SetConfigurationChanged();
                 }
             }
@@ -858,17 +864,17 @@ namespace KCF600
         {
             try
             {
-                // Convert.ToUInt16 limits the delay to 0–65535; larger or negative values land in
-                // the catch.
-                if (kc600.delayBetween_IAM_Sec != Convert.ToUInt16(txtDelayBetweenIAM.Text))
+                // Convert.ToByte limits the delay to 0–255, the range the loader accepts; larger
+                // or negative values land in the catch.
+                if (kc600.delayBetween_IAM_Sec != Convert.ToByte(txtDelayBetweenIAM.Text))
                 {
-                    kc600.delayBetween_IAM_Sec = Convert.ToUInt16(txtDelayBetweenIAM.Text);
+                    kc600.delayBetween_IAM_Sec = Convert.ToByte(txtDelayBetweenIAM.Text);
                     SetConfigurationChanged();
                 }
             }
             catch (Exception)
             {
-                MessageBox.Show(Resources.KC600_ValidNb);
+                MessageBox.Show(Resources.KC600_ValidByte);
                 txtDelayBetweenIAM.Text = kc600.delayBetween_IAM_Sec.ToString();
             }
         }

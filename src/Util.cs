@@ -248,7 +248,7 @@ namespace KCF600
             // if card ID is from A01L1 to A01L16 it's valid
             if (isOutput)
             {
-                if (idToValidate <= 16 || idToValidate >= 1)
+                if (idToValidate <= 16 && idToValidate >= 1)
                 {
                     return true;
                 }
@@ -256,7 +256,7 @@ namespace KCF600
 
             if (!isOutput)
             {
-                if (idToValidate <= 2 || idToValidate >= 1)
+                if (idToValidate <= 2 && idToValidate >= 1)
                 {
                     return true;
                 }
@@ -264,7 +264,7 @@ namespace KCF600
 
             // if card ID is from 101 to 1516 it's valid
             int cardID = Convert.ToInt16(idToValidate.ToString().Substring(0, (idToValidate.ToString().Length) - 2));
-            int inputNb = Convert.ToInt16(idToValidate.ToString().Substring((idToValidate.ToString().Length) - 2, idToValidate.ToString().Length));
+            int inputNb = Convert.ToInt16(idToValidate.ToString().Substring((idToValidate.ToString().Length) - 2, 2));
             if (cardID <= 15 && cardID >= 1 && inputNb <= 16 && inputNb >= 1)
             {
                 return true;
@@ -998,7 +998,7 @@ namespace KCF600
                         kc600.delayBetween_IAM_Sec = Convert.ToUInt16(param.InnerText);
                         if (kc600.delayBetween_IAM_Sec < 0 || kc600.delayBetween_IAM_Sec > 255)
                         {
-                            return Properties.Resources.ReadCfg_NameTaken;
+                            return Properties.Resources.KC600_ValidByte;
                         }
                         break;
 
@@ -2640,6 +2640,18 @@ namespace KCF600
                             break;           
                     }
                 }
+                // Same clamp as for groups: option text not found in setReset becomes code 255
+                // and is reset to 0, so the save path can index setReset.
+                for (int eventState = 0; eventState < 2; eventState++)
+                {
+                    for (int optIndex = 0; optIndex < 4; optIndex++)
+                    {
+                        if (tmpSchedule.options[eventState, optIndex] > 2)
+                        {
+                            tmpSchedule.options[eventState, optIndex] = 0;
+                        }
+                    }
+                }
                 // Schedules keep file order here; orderObjectsByID sorts them by instanceNb after
                 // parsing.
                 kc600.schedulesCfg.Add(tmpSchedule);
@@ -2801,7 +2813,8 @@ namespace KCF600
         /// </summary>
         public static void SaveKC600ConfigToDisk(objKC600_Config kc600, string filename)
         {
-            XmlTextWriter myXmlTextWriter = new XmlTextWriter(filename, System.Text.Encoding.GetEncoding("utf-16"));//there is no proper support for the "utf-8" used during write (crashes on read)  
+            // The using declaration closes the file also when a write below throws.
+            using XmlTextWriter myXmlTextWriter = new XmlTextWriter(filename, System.Text.Encoding.GetEncoding("utf-16"));//there is no proper support for the "utf-8" used during write (crashes on read)  
             // WriteStartDocument is never called, so this raw text is the document's only XML
             // declaration. It must name the same encoding the writer was created with.
             myXmlTextWriter.WriteRaw("<?xml version=\"1.0\" encoding=\"utf-16\"?>");
@@ -3191,8 +3204,8 @@ namespace KCF600
                 myXmlTextWriter.WriteStartElement("optBACnetRequest");
                 myXmlTextWriter.WriteStartElement("onRequest");
                 // Each code indexes setReset directly, so a stored value outside 0 to 2 throws
-                // IndexOutOfRangeException here. The group and input-request parsers clamp their
-                // codes to that range.
+                // IndexOutOfRangeException here. The group, input-request and schedule parsers
+                // clamp their codes to that range.
                 myXmlTextWriter.WriteElementString("optOFFonly", setReset[kc600.groupCfg[i].optionsApplFromBACnetReq[(byte)BACNET_REQ_TYPE.REQ_ON, (byte)RAM_EVENT_OPTS_FLAGS.OPT_FLAG_OFF_ONLY]]);
                 myXmlTextWriter.WriteElementString("optONonly", setReset[kc600.groupCfg[i].optionsApplFromBACnetReq[(byte)BACNET_REQ_TYPE.REQ_ON, (byte)RAM_EVENT_OPTS_FLAGS.OPT_FLAG_ON_ONLY]]);
                 myXmlTextWriter.WriteElementString("optTOE", setReset[kc600.groupCfg[i].optionsApplFromBACnetReq[(byte)BACNET_REQ_TYPE.REQ_ON, (byte)RAM_EVENT_OPTS_FLAGS.OPT_FLAG_TOE_EN]]);
@@ -3513,11 +3526,11 @@ namespace KCF600
                                 {
                                     readCalendarsAreValid = true;
                                 }
-                                // An entry whose instanceNb already exists in listSpecialDates is
-                                // dropped. In append mode this also catches a number repeated
-                                // within the same file, because earlier entries are already in the
-                                // list.
-                                if (listSpecialDates.FindIndex(cal => cal.instanceNb == tmpCalendar.instanceNb) != -1)
+                                // An entry whose instanceNb already exists in calendarList is
+                                // dropped. This catches a number repeated within the same file
+                                // and, in append mode, one already in listSpecialDates; with
+                                // replace, the old list is not compared.
+                                if (calendarList.FindIndex(cal => cal.instanceNb == tmpCalendar.instanceNb) != -1)
                                 {
                                     readCalendarsAreValid = true;
                                 }
@@ -3613,7 +3626,8 @@ namespace KCF600
         /// </summary>
         public static void SaveSpecialDaysListToDisk(string filename)
         {
-            XmlTextWriter myXmlTextWriter = new XmlTextWriter(filename, System.Text.Encoding.GetEncoding("utf-16"));//there is no proper support for the "utf-8" used during write (crashes on read)  
+            // The using declaration closes the file also when a write below throws.
+            using XmlTextWriter myXmlTextWriter = new XmlTextWriter(filename, System.Text.Encoding.GetEncoding("utf-16"));//there is no proper support for the "utf-8" used during write (crashes on read)  
             // As in SaveKC600ConfigToDisk, this raw declaration is the only one written and must
             // name the writer's encoding.
             myXmlTextWriter.WriteRaw("<?xml version=\"1.0\" encoding=\"utf-16\"?>");

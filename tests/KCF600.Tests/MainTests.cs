@@ -135,12 +135,85 @@ namespace KCF600.Tests
                 MainForm main = Ui.Login(1, "pass1");
                 Util.listKC600[1].showLamps = !Util.listKC600[0].showLamps;
                 Util.listKC600[1].showScenes = !Util.listKC600[0].showScenes;
+                Util.listKC600[1].showSetpoints = !Util.listKC600[0].showSetpoints;
+                Util.listKC600[1].showLightLvls = !Util.listKC600[0].showLightLvls;
                 SelectController(main, 1);
                 SelectController(main, 0);
 
                 Assert.All(Util.listKC600, config => Assert.False(config.changeOccured));
                 KC600 editor = (KC600)Ui.Field<SplitContainer>(main, "scMain").Panel2.Controls[0];
                 Assert.Equal(Util.listKC600[0].showLamps, Ui.Field<CheckBox>(editor, "chkDispLamps").Checked);
+            });
+        }
+
+        [Fact]
+        public void OutOfRangeEntriesAreRefusedAndTheBoxesShowTheStoredValues()
+        {
+            Ui.Run(() =>
+            {
+                Ui.NewWorkspace("KC600_1001.xml");
+                MainForm main = Ui.Login(1, "pass1");
+                SelectController(main, 0);
+                KC600 editor = (KC600)Ui.Field<SplitContainer>(main, "scMain").Panel2.Controls[0];
+                DataModels.objKC600_Config config = Util.listKC600[0];
+                foreach ((string box, string text) in new[] { ("txtLongitude", "200"), ("txtLatitude", "95"), ("txtBACnetPort", "70000"), ("txtDelayBetweenIAM", "300") })
+                {
+                    Ui.Field<TextBox>(editor, box).Text = text;
+                    Ui.Call(editor, box + "_Leave", editor, null);
+                }
+
+                Assert.Equal((-73.5f, 45.5f, 47808u, (ushort)0), (config.longitude, config.latitude, config.commConfig.bacnet_IP_Port, config.delayBetween_IAM_Sec));
+                Assert.Equal(new[] { config.longitude.ToString(), config.latitude.ToString(), "47808", "0" },
+                    new[] { "txtLongitude", "txtLatitude", "txtBACnetPort", "txtDelayBetweenIAM" }.Select(box => Ui.Field<TextBox>(editor, box).Text));
+                Assert.False(config.changeOccured);
+                Assert.Contains(Ui.Messages, m => m.Contains(Resources.KC600_ValidByte));
+            });
+        }
+
+        [Fact]
+        public void InstanceNumberChangeThatCannotBeSavedKeepsTheOldFile()
+        {
+            Ui.Run(() =>
+            {
+                string workspace = Ui.NewWorkspace("KC600_1001.xml");
+                // A folder under the new file's name: the number is free, but the file cannot be written.
+                Directory.CreateDirectory(ConfigFile(workspace, 1234));
+                MainForm main = Ui.Login(1, "pass1");
+                SelectController(main, 0);
+                KC600 editor = (KC600)Ui.Field<SplitContainer>(main, "scMain").Panel2.Controls[0];
+                Ui.OnDialog<CustomYesNoMessageBox>(box => Ui.Field<Button>(box, "btnYes").PerformClick());
+                Ui.Field<TextBox>(editor, "txtInstanceNb").Text = "1234";
+                Ui.Call(editor, "txtInstanceNb_Leave", editor, null);
+
+                Assert.True(File.Exists(ConfigFile(workspace, 1001)));
+                Assert.Contains(Ui.Messages, m => m.Contains("KC600_1234.xml"));
+                Assert.DoesNotContain(Ui.Messages, m => m.Contains(Resources.KC600_ValidNb));
+            });
+        }
+
+        [Fact]
+        public void ConfigFileWithAnOutOfRangeValueIsRefusedWithItsMessage()
+        {
+            Ui.Run(() =>
+            {
+                string workspace = Ui.NewWorkspace();
+                string sample = File.ReadAllText(Path.Combine(Ui.Samples, "KC600_1001.xml"));
+                Util.listKC600.Clear();
+                string Parse(string from, string to)
+                {
+                    string dir = Directory.CreateDirectory(Path.Combine(workspace, Path.GetRandomFileName())).FullName;
+                    File.WriteAllText(Path.Combine(dir, "KC600_1001.xml"), sample.Replace(from, to));
+                    return Util.ParseKC600Config(new DataModels.objKC600_Config(), Path.Combine(dir, "KC600_1001.xml"));
+                }
+                const string input2 = "<bacBinaryInput listNo=\"2\"><instanceNb>2<";
+                const string output16 = "<bacBinaryOutput listNo=\"16\"><instanceNb>16<";
+
+                // Card 1, point 17 and card 16, point 17 are out of range; card 1, point 1 is
+                // valid and stops only at the missing card.
+                Assert.Equal(Resources.ReadCfg_InputInvalidId, Parse(input2, input2.Replace(">2<", ">117<")));
+                Assert.Equal(Resources.ReadCfg_OutInvalidId, Parse(output16, output16.Replace(">16<", ">1617<")));
+                Assert.Equal(Resources.ReadCfg_InputNoCardId, Parse(input2, input2.Replace(">2<", ">101<")));
+                Assert.Equal(Resources.KC600_ValidByte, Parse("<delayBetweenIAM>0<", "<delayBetweenIAM>300<"));
             });
         }
 

@@ -235,6 +235,9 @@ namespace KCF600.Tests
                 string saved = File.ReadAllText(Path.Combine(Settings.Default.Workspaces_dir, "SpecialDays.xml"));
                 Assert.Contains("Bastille", saved);
                 Assert.DoesNotContain("Noel", saved);
+                // Reading the saved file back in place of the list gives the same list.
+                Assert.True(Util.ReadSpecialDaysFromDisk(Path.Combine(Settings.Default.Workspaces_dir, "SpecialDays.xml"), true));
+                Assert.Equal(new[] { "Fete du Travail", "Bastille" }, Util.listSpecialDates.Select(c => c.name));
             });
         }
 
@@ -267,6 +270,27 @@ namespace KCF600.Tests
                 // Loading orders the schedules by number.
                 Assert.Equal("Night", Tree(main).Nodes[0].Nodes[SCHEDULE_NODE].Nodes[1].Text);
                 Assert.Equal("Outside lights", Ui.Field<TextBox>(Show(main, 0, 1), "txtDescr").Text);
+            });
+        }
+
+        [Fact]
+        public void UnknownScheduleOptionLoadsAsResetAndTheFileSavesAgain()
+        {
+            Ui.Run(() =>
+            {
+                string file = Path.Combine(Ui.NewWorkspace(), "Default", "KC600_1002.xml");
+                File.WriteAllText(file, File.ReadAllText(Path.Combine(Ui.Samples, "KC600_1002.xml"))
+                    .Replace("<optWarning>set</optWarning></optRequestON>", "<optWarning>maybe</optWarning></optRequestON>"));
+                Util.listKC600.Clear();
+                Util.listSpecialDates.Clear();
+                var config = new objKC600_Config();
+                Assert.Equal("", Util.ParseKC600Config(config, file));
+
+                Util.SaveKC600ConfigToDisk(config, file);
+                var reloaded = new objKC600_Config();
+                Assert.Equal("", Util.ParseKC600Config(reloaded, file));
+                // Row 1 is the ON request, column 0 the warning option: 0 is "reset".
+                Assert.Equal(0, reloaded.schedulesCfg[0].options[1, 0]);
             });
         }
 
