@@ -110,6 +110,8 @@ namespace KCF600
             newCopyGroupBox = new CopyGroup();
             newCopyGroupBox.StartPosition = FormStartPosition.CenterParent;
             newCopyGroupBox.ShowDialog();
+            // A modal form is only hidden when it closes, so it is disposed here.
+            newCopyGroupBox.Dispose();
             return rVal;
         }
         private void CopyGroup_Load(object sender, EventArgs e)

@@ -144,9 +144,9 @@ namespace KCF600
         {
             this.cbInputs.Items.Clear();//empty the list
 
-            // A request whose bound instance has no matching config entry adds no name, yet the
-            // handlers index inputsReqs with cbInputs.SelectedIndex. The two line up only while
-            // every request resolves to a name.
+            // The handlers index inputsReqs with cbInputs.SelectedIndex, so every request adds one
+            // item: a request whose bound instance has no matching config entry shows the instance
+            // number, as the group editor lists it.
             foreach (objInput_Requests inreq in Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs)
             {
                 // Instance numbers below 20001 are looked up in inputCfg, and 20001 and above in
@@ -160,6 +160,10 @@ namespace KCF600
                     {
                         this.cbInputs.Items.Add(Util.listKC600[this.idxKC600].inputCfg[idxGlobalInputCfg].name);
                     }
+                    else
+                    {
+                        this.cbInputs.Items.Add(inreq.bindedInput_InstNb.ToString());
+                    }
                 }
                 else
                 {
@@ -169,6 +173,10 @@ namespace KCF600
                     if (idxGlobalKamInputCfg != -1)//exist in the listKC600[idxKC600].kamInputCfg
                     {
                         this.cbInputs.Items.Add(Util.listKC600[this.idxKC600].kamInputCfg[idxGlobalKamInputCfg].name);
+                    }
+                    else
+                    {
+                        this.cbInputs.Items.Add(inreq.bindedInput_InstNb.ToString());
                     }
                 }
             }
@@ -468,8 +476,9 @@ namespace KCF600
 
             this.EnableOptionsForColInput();
 
-            // The flag is cleared only after EnableOptionsForColInput has run. Any resets it makes
-            // during loading rely on its own explicit stores, not on the handlers.
+            // The flag is cleared only after EnableOptionsForColInput has run. The resets it makes
+            // for a high priority rely on its own explicit stores, and those of the ON-only/OFF-only
+            // exclusion on the handlers, which ProtectOnOffOnlyOptions lets through.
             this.newInputSelected = false;
         }
 
@@ -537,7 +546,12 @@ namespace KCF600
             // ENABLE. ON-only is tested first, so if both are loaded at ENABLE, ON-only wins:
             // OFF-only goes to DISABLE and the second test finds nothing to do. Setting
             // SelectedIndex fires that combo's handler, which stores 0 and calls back here. The
-            // nested call finds the pair already consistent and changes nothing more.
+            // nested call finds the pair already consistent and changes nothing more. The loading
+            // flags are lifted meanwhile, so the handler also stores a reset made while an input or
+            // a schedule is being loaded.
+            bool inputLoading = this.newInputSelected, schedLoading = this.newSchedSelected;
+            this.newInputSelected = this.newSchedSelected = false;
+
             if (comboxOnOnly.SelectedIndex == COMBOX_IDX_OPT_ENABLE)
             {
                 comboxOffOnly.Enabled = false;
@@ -557,6 +571,9 @@ namespace KCF600
             {
                 comboxOnOnly.Enabled = true;
             }
+
+            this.newInputSelected = inputLoading;
+            this.newSchedSelected = schedLoading;
         }
 
         /// <summary>
@@ -916,8 +933,8 @@ namespace KCF600
         }
 
         /// <summary>
-        /// Stores the input priority chosen by the user and reapplies the option rules. It is
-        /// skipped while an input is being loaded.
+        /// Stores the input priority chosen by the user, marks the change and reapplies the option
+        /// rules. It is skipped while an input is being loaded.
         /// </summary>
         private void cbInPriority_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -953,6 +970,7 @@ namespace KCF600
                     // The new priority drives the relinquish lock below and the rerun of
                     // EnableOptionsForColInput.
                     Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[inputIdx].priority = kamValue;
+                    this.MarkChangeOccured(this.idxKC600);
 
                     if (kamValue == 240)
                     {

@@ -117,14 +117,19 @@ namespace KCF600.Tests
             Ui.Field<Button>(editor, "btnAddInput").PerformClick();
             Assert.Equal(new[] { "BTN_01" }, Items(editor, "lbInputs"));
             Assert.Equal(new[] { "IN_01", "IN_02" }, inputs.Items.Cast<string>());
+            Ui.Menu(main, "miSaveAll");
+            editor = Open(main, 0, 0);
 
+            bool priorityMarksTheChange = false;
             Ui.OnDialog<GroupOptions>(d =>
             {
                 Ui.Field<ComboBox>(d, "cbInPriority").SelectedIndex = 10;
+                priorityMarksTheChange = Util.listKC600[0].changeOccured;
                 Ui.Field<ComboBox>(d, "cbInputsWarn_On").SelectedIndex = GroupOptions.COMBOX_IDX_OPT_ENABLE;
                 d.Close();
             });
             Ui.Field<Button>(editor, "btnOptions").PerformClick();
+            Assert.True(priorityMarksTheChange);
 
             DataModels.objInput_Requests request = Util.listKC600[0].groupCfg[0].inputsReqs[0];
             Assert.Equal(20001u, request.bindedInput_InstNb);
@@ -140,13 +145,16 @@ namespace KCF600.Tests
         {
             MainForm main = Start();
             Open(main, 1, 0);
+            CopyGroup box = null;
             Ui.OnDialog<CopyGroup>(d =>
             {
+                box = d;
                 Ui.Field<ComboBox>(d, "cbKC600").SelectedIndex = 0;
                 Ui.Field<Button>(d, "btnChoose").PerformClick();
             });
             Ui.Menu(main, "miCopyGroup");
 
+            Assert.True(box.IsDisposed);
             Assert.Equal(new[] { "BIN_OUT_GROUP_01" }, Texts(Groups(main, 0)));
             Group editor = (Group)Ui.Field<SplitContainer>(main, "scMain").Panel2.Controls[0];
             Assert.Equal(new[] { "Hall : OUT_01" }, Items(editor, "lbOutputs"));
@@ -158,6 +166,43 @@ namespace KCF600.Tests
             Ui.Field<TreeView>(main, "tvMain").SelectedNode = Ui.Field<TreeView>(main, "tvMain").Nodes[0];
             Ui.Menu(main, "miSave");
             Assert.Contains("<name>BIN_OUT_GROUP_01</name>", File.ReadAllText(Path.Combine(Settings.Default.Workspaces_dir, "Default", "KC600_1001.xml")));
+        });
+
+        [Fact]
+        public void OptionsShowEachInputRequestAndStoreTheOnOnlyOffOnlyExclusion() => Ui.Run(() =>
+        {
+            MainForm main = Start();
+            DataModels.objGroup_Config group = Util.listKC600[1].groupCfg[0];
+            // A request for an input the configuration does not hold comes before IN_01's.
+            group.inputsReqs.Insert(0, new DataModels.objInput_Requests { bindedInput_InstNb = 9 });
+            DataModels.objInput_Requests in01 = group.inputsReqs[1];
+            in01.priority = 12;
+            // IN_01's and SCHEDULE_01's ON rows are stored with both ON-only and OFF-only set.
+            in01.optionsApplFromBACnetReq[GroupOptions.CFG_SET_GRP_IDX_ON, GroupOptions.CFG_OPT_IDX_ON_ONLY] = DataModels.OPT_SET_VAL_ENABLE;
+            in01.optionsApplFromBACnetReq[GroupOptions.CFG_SET_GRP_IDX_ON, GroupOptions.CFG_OPT_IDX_OFF_ONLY] = DataModels.OPT_SET_VAL_ENABLE;
+            DataModels.objSchedule schedule = Util.listKC600[1].schedulesCfg[0];
+            schedule.options[GroupOptions.CFG_SET_GRP_IDX_ON, GroupOptions.CFG_OPT_IDX_OFF_ONLY] = DataModels.OPT_SET_VAL_ENABLE;
+            Group editor = Open(main, 1, 0);
+
+            int in01Priority = -1, offOnlyShown = -1;
+            Ui.OnDialog<GroupOptions>(d =>
+            {
+                ComboBox inputs = Ui.Field<ComboBox>(d, "cbInputs");
+                inputs.SelectedIndex = inputs.Items.IndexOf("IN_01");
+                in01Priority = Ui.Field<ComboBox>(d, "cbInPriority").SelectedIndex;
+                offOnlyShown = Ui.Field<ComboBox>(d, "cbInputsOffOnly_On").SelectedIndex;
+                d.Close();
+            });
+            Ui.Field<Button>(editor, "btnOptions").PerformClick();
+
+            Assert.Equal(10, in01Priority);
+            Assert.Equal(GroupOptions.COMBOX_IDX_OPT_DISABLE, offOnlyShown);
+            Assert.Equal(DataModels.OPT_SET_VAL_DISABLE, in01.optionsApplFromBACnetReq[GroupOptions.CFG_SET_GRP_IDX_ON, GroupOptions.CFG_OPT_IDX_OFF_ONLY]);
+            Assert.Equal(DataModels.OPT_SET_VAL_ENABLE, in01.optionsApplFromBACnetReq[GroupOptions.CFG_SET_GRP_IDX_ON, GroupOptions.CFG_OPT_IDX_ON_ONLY]);
+            Assert.Equal(DataModels.OPT_SET_VAL_DISABLE, schedule.options[GroupOptions.CFG_SET_GRP_IDX_ON, GroupOptions.CFG_OPT_IDX_OFF_ONLY]);
+            // The other request is left as it was.
+            Assert.Equal(240, group.inputsReqs[0].priority);
+            Assert.Equal(DataModels.OPT_SET_VAL_KEEP, group.inputsReqs[0].optionsApplFromBACnetReq[GroupOptions.CFG_SET_GRP_IDX_ON, GroupOptions.CFG_OPT_IDX_OFF_ONLY]);
         });
 
         [Fact]
