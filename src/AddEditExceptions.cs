@@ -81,10 +81,10 @@ namespace KCF600
                 cbPriority.Text = _currentObj.priority.ToString();
                 txtDuration.Text = _currentObj.calendarEntry.nbOfDaysAfter.ToString();
                 txtOffset.Text = _currentObj.calendarEntry.nbOfDaysBefore.ToString();
-                // Events are copied into a separate list, so adding or removing them leaves the
-                // stored list untouched until OK assigns it.
+                // Events are copied into a separate list, each as a copy, so adding, editing or
+                // removing them leaves the stored events untouched until OK assigns the list.
                 foreach (TimeValue tv in _currentObj.tv)
-                    _tvList.Add(tv);
+                    _tvList.Add(new TimeValue { typeSunSetRise = tv.typeSunSetRise, offset = tv.offset, time = tv.time, value = tv.value, valueModifier = tv.valueModifier });
                 FillTVList();
                 // caltype 0 keeps the date in calendarEntry; caltype 1 refers to a special-day
                 // calendar by instanceNb.
@@ -251,12 +251,18 @@ namespace KCF600
         private void btnOk_Click(object sender, EventArgs e)
         {
             bool isNew = false;
+            // February is capped at 28 days because a yearly date must exist in every year,
+            // and new DateTime(2155, 2, 29) would throw since 2155 is not a leap year.
+            // Example: month index 1 with day index 28 (Feb 29) is rejected. It is checked first,
+            // so a rejected yearly date leaves the old special day in the controller's calendars.
+            bool yearlyDateValid = DateTime.DaysInMonth(DateTime.Now.Year, cbMonths1.SelectedIndex+1) >= cbDaysOfMonths.SelectedIndex+1
+                && (cbMonths1.SelectedIndex != 1 || cbDaysOfMonths.SelectedIndex <= 27);
             if (_currentObj == null)
             {
                 _currentObj = new objExceptionSchedule() { calendarEntry = new objCalendarDate() };
                 isNew = true;
             }
-            else if (_currentObj.caltype == 1)
+            else if (_currentObj.caltype == 1 && (yearlyDateValid || !rbEveryDayOfMonth.Checked))
             { //ok, we have an exception of type "special day".
                 // The old special day is dropped from the controller's calendars when no other
                 // exception still refers to it.
@@ -275,11 +281,7 @@ namespace KCF600
             }
             else if (rbEveryDayOfMonth.Checked)
             {
-                // February is capped at 28 days because a yearly date must exist in every year,
-                // and new DateTime(2155, 2, 29) would throw since 2155 is not a leap year.
-                // Example: month index 1 with day index 28 (Feb 29) is rejected.
-                if (DateTime.DaysInMonth(DateTime.Now.Year, cbMonths1.SelectedIndex+1) >= cbDaysOfMonths.SelectedIndex+1
-                    && (cbMonths1.SelectedIndex != 1 || cbDaysOfMonths.SelectedIndex <= 27))
+                if (yearlyDateValid)
                 {    
                     _currentObj.caltype = 0;
                     _currentObj.calendarEntry.type = 0;
@@ -461,6 +463,7 @@ namespace KCF600
             AddEditTV dlg = new AddEditTV(this);
             dlg.StartPosition = FormStartPosition.CenterParent;
             dlg.ShowDialog();
+            dlg.Dispose();
         }
 
         private void btnEditTv_Click(object sender, EventArgs e)
@@ -470,6 +473,7 @@ namespace KCF600
                 AddEditTV dlg = new AddEditTV(this, _tvList[gvTvList.SelectedRows[0].Index]);
                 dlg.StartPosition = FormStartPosition.CenterParent;
                 dlg.ShowDialog();
+                dlg.Dispose();
             }
         }
 

@@ -102,17 +102,17 @@ namespace KCF600
 
             bool b_newRow = false;
 
+            // Make sure no other entry has the same name
+            int index = Util.listSpecialDates.FindIndex(calendar => calendar.name == txtName.Text && calendar != _currentcal);
+            if (index != -1)
+            {
+                MessageBox.Show(Properties.Resources.Special_ExistingName);
+                return;
+            }
+
             // For making a change
             if (_currentcal == null) // New row
             {
-                // Make sure no one has the same name
-                int index = Util.listSpecialDates.FindIndex(calendar => calendar.name == txtName.Text);
-                if (index != -1)
-                {
-                    MessageBox.Show(Properties.Resources.Special_ExistingName);
-                    return;
-                }
-
                 // Create the special cal
                 DataModels.objCalendar cal = new DataModels.objCalendar();
                 _currentcal = cal;
@@ -128,8 +128,6 @@ namespace KCF600
                     }
                 }
             }
-            _currentcal.name = txtName.Text;
-            _currentcal.description = txtDesc.Text;
 
             if (rbEveryDayOfMonth.Checked)
             {
@@ -168,6 +166,11 @@ namespace KCF600
                 else
                     _currentcal.date.wnd[0] = 255;					// All Months
             }
+
+            // The name and description are set once the date is accepted, so a rejected edit
+            // leaves the entry as it was.
+            _currentcal.name = txtName.Text;
+            _currentcal.description = txtDesc.Text;
 
             // Save
             if (b_newRow)

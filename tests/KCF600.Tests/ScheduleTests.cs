@@ -164,6 +164,34 @@ namespace KCF600.Tests
                 // Hall (1002) is the second controller: its special day must not go to Atelier.
                 MainForm main = Start(1, "KC600_1001.xml", "KC600_1002.xml");
                 Schedule editor = Show(main, 1, 0);
+
+                // The Noel exception is edited: its event moved, then a yearly Feb 29 refused, then
+                // Cancel. The exception, its event and its calendar stay as they were.
+                SelectRow(editor, "gvExceptions", 0);
+                AddEditTV eventDialog = null;
+                Ui.OnDialog<AddEditExceptions>(d =>
+                {
+                    SelectRow(d, "gvTvList", 0);
+                    Ui.OnDialog<AddEditTV>(tv =>
+                    {
+                        eventDialog = tv;
+                        Ui.Field<DateTimePicker>(tv, "tpOffTime").Value = new DateTime(2000, 1, 1, 6, 0, 0);
+                        Click(tv, "btnAdd");
+                    });
+                    Click(d, "btnEditTv");
+                    Ui.Field<RadioButton>(d, "rbEveryDayOfMonth").Checked = true;
+                    Ui.Field<ComboBox>(d, "cbMonths1").SelectedIndex = 1;
+                    Ui.Field<ComboBox>(d, "cbDaysOfMonths").SelectedIndex = 28;
+                    Click(d, "btnOk");
+                    Click(d, "btnCancel");
+                });
+                Click(editor, "btnEditEx");
+                Assert.Contains(Ui.Messages, m => m.Contains(Resources.SendDateTime_Invalid));
+                objExceptionSchedule noel = Util.listKC600[1].schedulesCfg[0].exceptionSchedules[0];
+                Assert.Equal((1, 1u, "00:00"), ((int)noel.caltype, noel.calendarRef, noel.tv[0].time.ToString("HH:mm")));
+                Assert.Equal(new uint[] { 1 }, Util.listKC600[1].calendarsCfg.Select(c => c.instanceNb));
+                Assert.True(eventDialog.IsDisposed);
+
                 Ui.OnDialog<AddEditExceptions>(d =>
                 {
                     Ui.Field<DateTimePicker>(d, "dpFixedDate").Value = new DateTime(2030, 7, 1);
@@ -210,6 +238,27 @@ namespace KCF600.Tests
                         Click(d, "btnOk");
                     });
                     Click(list, "btnAdd");
+
+                    // Refused edits of Bastille: a day June does not have, then another special
+                    // day's name; Cancel leaves the entry as it was.
+                    SelectRow(list, "gvSpecialDays", 2);
+                    Ui.OnDialog<AddEditSpecialDays>(d =>
+                    {
+                        Ui.Field<TextBox>(d, "txtName").Text = "Quatorze";
+                        Ui.Field<TextBox>(d, "txtDesc").Text = "Fete nationale";
+                        Ui.Field<ComboBox>(d, "cbDaysOfMonths").SelectedIndex = 30;
+                        Ui.Field<ComboBox>(d, "cbMonths1").SelectedIndex = 5;
+                        Click(d, "btnOk");
+                        Ui.Field<TextBox>(d, "txtName").Text = "Noel";
+                        Ui.Field<ComboBox>(d, "cbMonths1").SelectedIndex = 6;
+                        Click(d, "btnOk");
+                        Click(d, "btnCancel");
+                    });
+                    Click(list, "btnEdit");
+                    Assert.Contains(Ui.Messages, m => m.Contains(Resources.SendDateTime_Invalid));
+                    Assert.Contains(Ui.Messages, m => m.Contains(Resources.Special_ExistingName));
+                    Assert.Equal(new[] { "Noel", "Fete du Travail", "Bastille" }, Util.listSpecialDates.Select(c => c.name));
+                    Assert.Equal(string.Empty, Util.listSpecialDates[2].description);
 
                     SelectRow(list, "gvSpecialDays", 2);
                     Ui.OnDialog<AddEditSpecialDays>(d =>
