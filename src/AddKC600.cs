@@ -68,6 +68,8 @@ namespace KCF600
             Socket _socket = TCPFunctions.ConnectSocket(str_ip_address);
             // Counts the status polls made with command 2, at most five.
             int _count = 0;
+            // Declared here so that the catch can end a download that failed half-way.
+            FTP _ftpClient = null;
 
             // Check the connection
             if (_socket == null)
@@ -130,7 +132,7 @@ namespace KCF600
                     _count++;
                     
                 } while (arr_request[0] != 2 && _count < 5);
-                if (_count > 4)
+                if (arr_request[0] != 2)
                 {
                     _socket.Disconnect(false);
                     System.Windows.Forms.MessageBox.Show(Properties.Resources.AddKC600_CommError);
@@ -139,7 +141,7 @@ namespace KCF600
                 }
 
                 // Demande 3 : On pull le fichier cfgCurrent.xml
-                FTP _ftpClient = new FTP();
+                _ftpClient = new FTP();
                 _ftpClient.Connect(str_ip_address, "ftp", "ftp");
                 if (_ftpClient.IsConnected)
                 {
@@ -180,14 +182,13 @@ namespace KCF600
                     int index = Util.listKC600.FindIndex(kc600 => kc600.instanceNb == configKC600.instanceNb);
                     if (index == -1) // S'il n'existe pas, ajout de l'équipement dans la liste
                     {
-                        Util.listKC600.Add(configKC600);
-
                         // Si un fichier serveur avec le même instance Nb existe déjà, on le supprime.
                         if (File.Exists(Properties.Settings.Default.Workspaces_dir + Properties.Settings.Default.current_workspace + "\\KC600_" + configKC600.instanceNb + ".xml"))
                             File.Delete(Properties.Settings.Default.Workspaces_dir + Properties.Settings.Default.current_workspace + "\\KC600_" + configKC600.instanceNb + ".xml");
 
                         // on sauvegarde le fichier dans le dossier du client
                         File.Move(Properties.Settings.Default.Workspaces_dir + Properties.Settings.Default.current_workspace + "\\cfgDownloaded.xml", Properties.Settings.Default.Workspaces_dir + Properties.Settings.Default.current_workspace + "\\KC600_" + configKC600.instanceNb + ".xml");
+                        Util.listKC600.Add(configKC600);
 
                         // Update the tree and select the new KC600
                         mainFormObj.UpdateTreeView();
@@ -204,14 +205,14 @@ namespace KCF600
                         if (CustomYesNoMessageBox.ShowBox(str_message, Properties.Resources.AddKC600_Existing) == 1) // Est-ce qu'on peut mettre à jour?
                         {
                             // The old file must be deleted before the move, because File.Move
-                            // throws when the destination exists. The replacement is appended, so
-                            // its list position changes.
-                            Util.listKC600.RemoveAt(index);
+                            // throws when the destination exists. The list is changed only once the
+                            // file is in place; the replacement is appended, so its list position changes.
                             File.Delete(Properties.Settings.Default.Workspaces_dir + Properties.Settings.Default.current_workspace + "\\KC600_" + configKC600.instanceNb + ".xml");
-                            Util.listKC600.Add(configKC600);
 
                             // on sauvegarde le fichier dans le dossier du client
                             File.Move(Properties.Settings.Default.Workspaces_dir + Properties.Settings.Default.current_workspace + "\\cfgDownloaded.xml", Properties.Settings.Default.Workspaces_dir + Properties.Settings.Default.current_workspace + "\\KC600_" + configKC600.instanceNb + ".xml");
+                            Util.listKC600.RemoveAt(index);
+                            Util.listKC600.Add(configKC600);
 
                             // Update the tree and select the new KC600
                             mainFormObj.UpdateTreeView();
@@ -241,18 +242,23 @@ namespace KCF600
                 // Any failure in the protocol, the download or the file handling ends up here; the
                 // temporary file is removed if it was created.
                 Cursor = Cursors.Default;
+                if (_ftpClient != null)
+                    _ftpClient.Disconnect();
 
                 // Suppression du fichier downloaded
                 if (File.Exists(Properties.Settings.Default.Workspaces_dir + Properties.Settings.Default.current_workspace + "\\cfgDownloaded.xml"))
                     File.Delete(Properties.Settings.Default.Workspaces_dir + Properties.Settings.Default.current_workspace + "\\cfgDownloaded.xml");
 
              
-                _socket.Disconnect(false);
+                // The socket is already disconnected when the failure came after the download.
+                if (_socket.Connected)
+                    _socket.Disconnect(false);
                 System.Windows.Forms.MessageBox.Show(Properties.Resources.AddKC600_CommError);
             }
             finally
             {
                 // This also runs on the early returns inside the try block.
+                _socket.Close();
                 this.Focus();
             }
         }

@@ -158,15 +158,13 @@ namespace KCF600
         /// </summary>
         private void FillKC600List()
         {
-            int cmpt = 0;
             data = new List<KC600GridViewData>();
             foreach (DataModels.objKC600_Config i in Util.listKC600)
             {
-                // cmpt records the controller's position in Util.listKC600. It goes into hidden
-                // column 1 so later steps can find the controller from a grid row.
-                KC600GridViewData newData = new KC600GridViewData(false, cmpt, i.name, "--");
+                // Hidden column 1 holds the controller's instanceNb, by which later steps find it in
+                // Util.listKC600: its position there changes when an update re-sorts the list.
+                KC600GridViewData newData = new KC600GridViewData(false, (int)i.instanceNb, i.name, "--");
                 data.Add(newData);
-                cmpt++;
             }
             // Columns 0 to 3 come from the bound item type, and the button column added next
             // becomes index 4. Code throughout this class uses these fixed indices.
@@ -182,7 +180,7 @@ namespace KCF600
             gvKC600List.Columns[3].FillWeight = 8;
             gvKC600List.Columns[4].FillWeight = 3;
             gvKC600List.Columns[0].HeaderText = "";
-            gvKC600List.Columns[1].HeaderText = "idxListKC600";
+            gvKC600List.Columns[1].HeaderText = "instanceNb";
             if (Properties.Settings.Default.clientName == "Braretix")
             {
                 if (Properties.Settings.Default.app_language == "English")
@@ -229,7 +227,7 @@ namespace KCF600
                     DataGridViewCheckBoxCell checkCell = (DataGridViewCheckBoxCell)row.Cells[0];
                     if ((Boolean)checkCell.Value == true)
                     {
-                        int idxListKC600 = Convert.ToInt32(row.Cells[1].Value);
+                        int idxListKC600 = Util.listKC600.FindIndex(kc600 => kc600.instanceNb == Convert.ToInt32(row.Cells[1].Value));
                         data[row.Index].Status = Properties.Resources.Refresh_Processing;
                         // The loop runs on the UI thread and blocks between steps. Refresh
                         // repaints now so "processing" shows while the network exchange is under
@@ -356,6 +354,8 @@ namespace KCF600
                 Util.listKC600[idxListKC600].commConfig.ipAddrTransmit[3].ToString();
             Socket socketObj = TCPFunctions.ConnectSocket(ipAddrTransmit);
             Int32 timeout = 0;
+            // Declared here so that the catch can end a download that failed half-way.
+            FTPLib.FTP ftpLink = null;
             // Exception, cannot send file
             if (socketObj == null)
             {
@@ -403,14 +403,14 @@ namespace KCF600
                     // At most five polls, about 400 ms apart, after the initial 750 ms wait.
                     timeout++;
                 } while ((rBytesMessage[0] != 0x02) && (timeout < 5));
-                if (timeout > 4)
+                if (rBytesMessage[0] != 0x02)
                 {
                     socketObj.Disconnect(false);
                     // no return value
                     return 2;
                 }
                 // Download the file 
-                FTPLib.FTP ftpLink = new FTPLib.FTP();
+                ftpLink = new FTPLib.FTP();
                 ftpLink.Connect(ipAddrTransmit, "ftp", "ftp");
                 if (ftpLink.IsConnected)
                 {
@@ -437,8 +437,14 @@ namespace KCF600
             catch (Exception)
             {
                 this.Cursor = Cursors.Default;
+                if (ftpLink != null)
+                    ftpLink.Disconnect();
                 socketObj.Disconnect(false);
                 return 4; // Error code 4
+            }
+            finally
+            {
+                socketObj.Close();
             }
         }
         /// <summary>

@@ -1,7 +1,8 @@
 // A plain stand-in for a KC600 controller (a device), for tries and tests. It answers the commands
 // of shared/DEVICE.md on TCP 8080 and serves its files over FTP (port 21, see FtpServer.cs),
 // computing each reply from its own state.
-// Usage: mono KC600Device.exe [listen address, default 127.0.0.1] [state folder]
+// Usage: mono KC600Device.exe [listen address, default 127.0.0.1] [state folder] [busy polls]
+// Busy polls (default 0): how many 02 polls after each 01 are answered "not yet" (0x01).
 // The state folder (default <temp>/KC600Device_<address>) holds cfgCurrent.xml (the sample
 // KC600_1001.xml with <ipAddr> set to the listen address, at each start), the files uploaded to
 // it, log.txt and state.txt, which is rewritten after each command. Every command and its reply
@@ -26,7 +27,7 @@ namespace KC600Device
             string address = args.Length > 0 ? args[0] : "127.0.0.1";
             string folder = args.Length > 1 ? args[1] : Path.Combine(Path.GetTempPath(), "KC600Device_" + address);
             IPAddress ip = IPAddress.Parse(address);
-            Device device = new Device(address, folder);
+            Device device = new Device(address, folder) { BusyPolls = args.Length > 2 ? int.Parse(args[2]) : 0 };
 
             new FtpServer(device, ip).Start();
             TcpListener listener = new TcpListener(ip, 8080);
@@ -66,6 +67,9 @@ namespace KC600Device
 
         // Session flags: 01 prepares the download, 04 checks the upload, 08 applies the update.
         bool prepared, uploadChecked, updateOk;
+        // The 02 polls answered "not yet" after each 01 (command line), and those left now.
+        public int BusyPolls;
+        int busyLeft;
         TimeSpan clockOffset = TimeSpan.Zero;
         string zone = "EST05EDT04,M3.2.0/2,M11.1.0/2";
 
@@ -150,8 +154,8 @@ namespace KC600Device
             {
                 switch (c[0])
                 {
-                    case 0x01: prepared = true; return null;
-                    case 0x02: return new byte[] { (byte)(prepared ? 0x02 : 0x01) };
+                    case 0x01: prepared = true; busyLeft = BusyPolls; return null;
+                    case 0x02: return new byte[] { (byte)(prepared && busyLeft-- <= 0 ? 0x02 : 0x01) };
                     case 0x03: prepared = false; return null;
                     case 0x07:
                         File.Delete(FilePath("cfgDownloaded.xml"));

@@ -19,9 +19,10 @@ namespace KCF600.Tests
         public readonly string StateDir = Path.Combine(Path.GetTempPath(), "kc600dev-" + Guid.NewGuid().ToString("N").Substring(0, 8));
         private readonly Process process;
 
-        public Device(string address = "127.0.0.1")
+        /// <param name="busyPolls">How many 02 polls after each 01 the device answers "not yet".</param>
+        public Device(string address = "127.0.0.1", int busyPolls = 0)
         {
-            process = Process.Start(new ProcessStartInfo("mono", "\"" + Exe + "\" " + address + " " + StateDir)
+            process = Process.Start(new ProcessStartInfo("mono", "\"" + Exe + "\" " + address + " " + StateDir + " " + busyPolls)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true
