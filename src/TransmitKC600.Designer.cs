@@ -190,6 +190,8 @@ namespace KCF600
                 return 1;
             }
 
+            FTPLib.FTP ftpConnection = new FTPLib.FTP();
+
             try
             {
                 Byte[] msg = new Byte[1];
@@ -207,7 +209,6 @@ namespace KCF600
                 Thread.Sleep(500);
 
                 // connexion FTP sur le KC600
-                FTPLib.FTP ftpConnection = new FTPLib.FTP();
                 ftpConnection.Connect(@adresseIP, "ftp", "ftp");
                 
                 if (ftpConnection.IsConnected)
@@ -229,8 +230,8 @@ namespace KCF600
                     return 3;
                 }
 
-                // set cursor to default
-                this.Cursor = Cursors.Default;
+                // set cursor to default (on the UI thread: the test loop calls this from its own thread)
+                this.Invoke((MethodInvoker)delegate { this.Cursor = Cursors.Default; });
 
                 // Envoi de la commande de validation du fichier
                 msg[0] = 4;
@@ -278,9 +279,14 @@ namespace KCF600
             }
             catch (Exception)
             {
+                ftpConnection.Disconnect();
                 connecteur.Disconnect(false);
                 return 5;
             }          
+            finally
+            {
+                connecteur.Close();
+            }
         }
 
         private void ResetDisplay()
@@ -298,8 +304,10 @@ namespace KCF600
         // ferme le sous-menu
         private void TransmitKC600_FormClosing(object sender, FormClosingEventArgs e)
         {            
+            Go = false;
             mainFormObj.BringToFront();
-            this.Dispose();
+            // disposed once the closing is over, not in the middle of it
+            this.BeginInvoke(new MethodInvoker(this.Dispose));
         }
 
         private void miSelectAll_Click(object sender, EventArgs e)
@@ -345,6 +353,7 @@ namespace KCF600
                 }
 
                 threadTest = new Thread(new ThreadStart(TestInLoop));
+                threadTest.IsBackground = true;
                 threadTest.Start();
                 
                 Go = true;
@@ -366,23 +375,31 @@ namespace KCF600
 
             do
             {
-                int noKC600 = 0;
                 DataGridViewCheckBoxCell ckCell;
+                List<int> selected = new List<int>();
 
-                foreach (DataGridViewRow row in gvKC600List.Rows)
+                // la grille se lit sur le thread de l'interface
+                this.Invoke((MethodInvoker)delegate
                 {
-                    ckCell = (DataGridViewCheckBoxCell)row.Cells[0];
-                    if ((bool)ckCell.Value == true)
+                    foreach (DataGridViewRow row in gvKC600List.Rows)
                     {
-                        noKC600 = Convert.ToInt32(row.Cells[1].Value);
-                        TransmitFile(noKC600);
+                        ckCell = (DataGridViewCheckBoxCell)row.Cells[0];
+                        if ((bool)ckCell.Value == true)
+                        {
+                            selected.Add(Convert.ToInt32(row.Cells[1].Value));
+                        }
                     }
+                });
+
+                foreach (int noKC600 in selected)
+                {
+                    TransmitFile(noKC600);
                 }
 
                 loop++;
 
                 Thread.Sleep(1000 * 60);
-            } while (Go);
+            } while (Go && threadTest == Thread.CurrentThread); // a Stop then Test started a new loop: this one ends
 
         }
 

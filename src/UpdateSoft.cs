@@ -121,9 +121,9 @@ namespace KCF600
             if (soc == null)
                 return 1;
 
+            FTPLib.FTP client = new FTPLib.FTP();
             try
             {
-                FTPLib.FTP client = new FTPLib.FTP();
                 client.Connect(ip, "update", "update");
                 if (client.IsConnected)
                 {
@@ -157,8 +157,13 @@ namespace KCF600
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                client.Disconnect();
                 soc.Disconnect(false);
                 return 4;
+            }
+            finally
+            {
+                soc.Close();
             }
         }
 
@@ -196,7 +201,19 @@ namespace KCF600
                             data[row.Index].Status = KCF600.Properties.Resources.Refresh_Processing;
                             gvKC600List.Refresh();
 
-                            switch (UpdateSoftware(idx, ofd.FileName))
+                            // an exception is shown and marked on this row, and the next KC600 are still updated
+                            int result;
+                            try
+                            {
+                                result = UpdateSoftware(idx, ofd.FileName);
+                            }
+                            catch (Exception ex)
+                            {
+                                MessageBox.Show(ex.ToString());
+                                result = 4;
+                            }
+
+                            switch (result)
                             {
                                 case 0: data[row.Index].Status = KCF600.Properties.Resources.Transmit_Success; Util.listKC600[row.Index].transmitOccured = 0; gvKC600List.Refresh(); break;
                                 case 1: data[row.Index].Status = KCF600.Properties.Resources.Refresh_ConnectFail; gvKC600List.Refresh(); break;
@@ -249,6 +266,7 @@ namespace KCF600
 
                     testFileName = ofd.FileName;
                     threadTest = new System.Threading.Thread(TestInLoop);
+                    threadTest.IsBackground = true;
                     threadTest.Start();
 
                     Go = true;
@@ -273,19 +291,27 @@ namespace KCF600
             int cpt = 1;
             do
             {
-                foreach (DataGridViewRow row in gvKC600List.Rows)
+                List<int> selected = new List<int>();
+                //The grid is read on the UI thread
+                this.Invoke((MethodInvoker)delegate
                 {
-                    DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)row.Cells[0];
-                    if ((bool)chk.Value == true)  //The KC600 was selected
+                    foreach (DataGridViewRow row in gvKC600List.Rows)
                     {
-                        int idx = Convert.ToInt32(row.Cells[1].Value);
-                        UpdateSlavesTest(idx, testFileName, cpt);
+                        DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)row.Cells[0];
+                        if ((bool)chk.Value == true)  //The KC600 was selected
+                        {
+                            selected.Add(Convert.ToInt32(row.Cells[1].Value));
+                        }
                     }
+                });
+                foreach (int idx in selected)
+                {
+                    UpdateSlavesTest(idx, testFileName, cpt);
                 }
                 cpt++;
                 System.Threading.Thread.Sleep(60 * 1000); // 1 minute
             }
-            while (Go);
+            while (Go && threadTest == System.Threading.Thread.CurrentThread); //After Stop then Test, a new loop runs and this one ends
         }
 
         /// <summary>
@@ -305,9 +331,9 @@ namespace KCF600
             if (soc == null)
                 return 1;
 
+            FTPLib.FTP client = new FTPLib.FTP();
             try
             {
-                FTPLib.FTP client = new FTPLib.FTP();
                 client.Connect(ip, "update", "update");
                 if (client.IsConnected)
                 {
@@ -334,6 +360,7 @@ namespace KCF600
                 }
 
                 soc.Disconnect(false);
+                soc.Close();
                 
                 DateTime now = DateTime.Now;
                 soc = null;
@@ -370,6 +397,7 @@ namespace KCF600
                 client.Connect(ip, "ftp", "ftp");
                 if (client.IsConnected)
                 {
+                    System.IO.Directory.CreateDirectory(TEMP_DIR);   //No Receive may have made it yet
                     client.OpenDownload("log.txt", TEMP_DIR + "\\log" + cpt.ToString() + ".txt");
                     while (client.DoDownload() > 0) ;
                     client.Disconnect();
@@ -385,8 +413,14 @@ namespace KCF600
             catch (Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+                client.Disconnect();
                 soc.Disconnect(false);
                 return 4;
+            }
+            finally
+            {
+                if (soc != null)
+                    soc.Close();
             }
         }
 
@@ -409,8 +443,10 @@ namespace KCF600
         /// <param name="e"></param>
         private void TransmitKC600_FormClosing(object sender, FormClosingEventArgs e)
         {
+            Go = false;
             mainFormObj.BringToFront();
-            this.Dispose();
+            //Disposed once the closing is over, not in the middle of it
+            this.BeginInvoke(new MethodInvoker(this.Dispose));
         }
 
         /// <summary>
