@@ -94,8 +94,8 @@ namespace KCF600
         private void MainForm_Load(object sender, EventArgs e)
         {
             // The form stays hidden while the login dialog runs. The login is expected to call
-            // SetUserType, and if it does not, userType stays null and none of the editors or the
-            // tree are built.
+            // SetUserType, and if it does not, userType stays null, none of the editors or the
+            // tree are built and the program ends.
             this.Hide();
             StartPosition = FormStartPosition.Manual;
             Location = new Point(Screen.PrimaryScreen.Bounds.Width / 2 - this.Width / 2, Screen.PrimaryScreen.Bounds.Height / 2 - this.Height / 2);
@@ -161,6 +161,7 @@ namespace KCF600
                 {
                     MessageBox.Show(Properties.Resources.Main_CreateDefaultDirError);
                     Application.Exit();
+                    return;
                 }
                                 
                 LoadKC600List();
@@ -169,6 +170,11 @@ namespace KCF600
                 ChangeFormText();
                 UpdateUserRightsDisplay();
                 EnableKC600relatedMenus();
+            }
+            else
+            {
+                // The login window was closed without a login: the program ends once it is gone.
+                Application.Exit();
             }
         }
 
@@ -460,7 +466,7 @@ namespace KCF600
             {
                 // Only files starting with "KC600_" are treated as configurations. Any other .xml
                 // file in the workspace folder is deleted.
-                if (Path.GetFileName(file).Substring(0, 6) == "KC600_")
+                if (Path.GetFileName(file).StartsWith("KC600_", StringComparison.Ordinal))
                 {
                     DataModels.objKC600_Config configRead = new DataModels.objKC600_Config();
                     String msgErr = Util.ParseKC600Config(configRead, file);
@@ -909,7 +915,11 @@ namespace KCF600
                                 {
                                     iRet = Util.listKC600.FindIndex(configKC600 => configKC600.name == configRead.name);
                                     if (iRet != -1)
+                                    {
                                         configRead.name = CustomInputMessageBox.ShowBox(Resources.Main_KC600NameExists, Resources.Main_KC600NameExistsTitle);
+                                        // The copied file keeps the old name until the configuration is saved.
+                                        configRead.changeOccured = true;
+                                    }
                                 }
                                 Util.listKC600.Add(configRead);
                                 // The workspace file is named from instanceNb, not from the
@@ -936,7 +946,10 @@ namespace KCF600
                                     {
                                         iRet = Util.listKC600.FindIndex(configKC600 => configKC600.name == configRead.name);
                                         if (iRet != -1)
+                                        {
                                             configRead.name = CustomInputMessageBox.ShowBox(Resources.Main_KC600NameExists, Resources.Main_KC600NameExistsTitle);
+                                            configRead.changeOccured = true;
+                                        }
                                     }
                                     Util.listKC600.Add(configRead);
                                     File.Copy(ShowDialog.FileName, Settings.Default.Workspaces_dir + Settings.Default.current_workspace
@@ -1172,7 +1185,7 @@ namespace KCF600
         private bool DecompressFile(string sDir, GZipStream zipStream)
         {
             byte[] bLength = new byte[4];
-            int bytesRead = zipStream.Read(bLength, 0, 4);
+            int bytesRead = ReadAll(zipStream, bLength, 4);
             if (bytesRead < 4)
             {
                 return false;
@@ -1185,16 +1198,16 @@ namespace KCF600
             StringBuilder sbName = new StringBuilder();
             for (int i = 0; i < iLength; i++)
             {
-                zipStream.Read(bLength, 0, 2);
+                ReadAll(zipStream, bLength, 2);
                 char cCh = BitConverter.ToChar(bLength, 0);
                 sbName.Append(cCh);
             }
             string sFileName = sbName.ToString();
             bLength = new byte[4];
-            zipStream.Read(bLength, 0, 4);
+            ReadAll(zipStream, bLength, 4);
             int iFileLenght = BitConverter.ToInt32(bLength, 0);
             bLength = new byte[iFileLenght];
-            zipStream.Read(bLength, 0, bLength.Length);
+            ReadAll(zipStream, bLength, bLength.Length);
             string sBaseDir = Path.GetFullPath(sDir).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
             string sFilePath = Path.GetFullPath(Path.Combine(sDir, sFileName));
             // Entries must stay inside the installation folder being created
@@ -1215,6 +1228,23 @@ namespace KCF600
             }
             return true;
         }
+
+        /// <summary>
+        /// Reads count bytes: one gzip read may return fewer than asked. Fewer come back only at
+        /// the end of the archive.
+        /// </summary>
+        private static int ReadAll(GZipStream zipStream, byte[] buffer, int count)
+        {
+            int total = 0;
+            int read = 1;
+            while (total < count && read > 0)
+            {
+                read = zipStream.Read(buffer, total, count - total);
+                total += read;
+            }
+            return total;
+        }
+
         private void miExportInstall_Click(object sender, EventArgs e)
         {
             forceValidating();

@@ -13,7 +13,6 @@ namespace KCF600
         #region Attributes
 
         private MainForm mainFormObj;
-        bool Connected = false;
         RegistryKey kcf600Keys;
         int nbRetries = 0;
      
@@ -84,6 +83,7 @@ namespace KCF600
                         users_key.SetValue(i.ToString(), CryptingFcts.EncryptString(CryptingFcts.ToSecureString("pass" + i.ToString())));  //ex: "pass0" for the first user type
                     }
                 }
+                users_key.Close();
 
                 //Test if the software is registered and the HD ID equal to the one stored
                 RegistryKey register_key = kcf600Keys.OpenSubKey("REGISTER", false);
@@ -102,13 +102,20 @@ namespace KCF600
                         kcf600Keys.DeleteSubKey("REGISTER", false);
                     }
                 }
+                register_key?.Close();
             }
             catch (Exception ex)
             {
-                //Not enough right to write in registry
-                localMachineKey.DeleteSubKeyTree("SOFTWARE\\" + Application.ProductName, false);
+                //Not enough right to write in registry: the keys are removed where the rights allow it
+                try
+                {
+                    localMachineKey.DeleteSubKeyTree("SOFTWARE\\" + Application.ProductName, false);
+                }
+                catch (Exception)
+                {
+                }
                 MessageBox.Show(Properties.Resources.UserConn_AdminRightsReq);
-                Application.Exit();
+                this.Close();
             }
         }
 
@@ -120,16 +127,15 @@ namespace KCF600
         private void btnConnect_Click(object sender, EventArgs e)
         {
             //Test if PASS value pass is the same is the one entered in the password field
-            RegistryKey users_key = kcf600Keys.OpenSubKey("USERS");
+            using RegistryKey users_key = kcf600Keys.OpenSubKey("USERS");
             if (users_key == null || (string)users_key.GetValue(cbUserType.SelectedIndex.ToString()) == String.Empty)
             {
-                Application.Exit();
+                this.Close();
                 return;
             }
             if (CryptingFcts.SecureStringEqual(CryptingFcts.ToSecureString(txtPassword.Text), CryptingFcts.DecryptString(users_key.GetValue(cbUserType.SelectedIndex.ToString()).ToString())))
             {
                 mainFormObj.SetUserType(cbUserType.SelectedIndex);
-                Connected = true;
                 this.Close();
             }
             else
@@ -139,22 +145,21 @@ namespace KCF600
                 txtPassword.Text = String.Empty;
                 nbRetries++;
                 if (nbRetries > 5)  //5 wrong attempt are allowed
-                    Application.Exit();
+                    this.Close();
             }
 
         }
 
         /// <summary>
-        /// Purpose: Close all windows by exiting the app in the case user close the connect window.
+        /// Purpose: Release the registry key. Closed without a login, this window ends the app:
+        /// MainForm exits once it is closed (under Mono, Application.Exit called from this modal
+        /// window, or from here, closes this window again and recurses).
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void UserConnect_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (!Connected)
-            {
-                Application.Exit();
-            }
+            kcf600Keys?.Close();
         }
 
         /// <summary>
@@ -169,7 +174,9 @@ namespace KCF600
                 //Localmachine (HKEY)
                 RegistryKey localMachineKey = Registry.LocalMachine;
 
+                RegistryKey readKeys = kcf600Keys;
                 kcf600Keys = localMachineKey.OpenSubKey("SOFTWARE\\" + Application.ProductName, true);
+                readKeys.Close();
                 RegisterApp registerWindow = new RegisterApp(mainFormObj);
                 registerWindow.ShowDialog();
                 if (mainFormObj.GetAppIsRegistered())

@@ -107,6 +107,54 @@ namespace KCF600.Tests
         }
 
         [Fact]
+        public void WorkspaceFolderThatCannotBeCreatedEndsTheStart()
+        {
+            Ui.Run(() =>
+            {
+                string workspace = Ui.NewWorkspace();
+                Util.listKC600.Clear();
+                Directory.Delete(workspace, true);
+                File.WriteAllText(workspace, "");
+                Settings.Default.Workspaces_dir = Path.Combine(workspace, "WORK");
+                MainForm main = Ui.Login(0, "pass0");
+                File.Delete(workspace);
+
+                Assert.Contains(Ui.Messages, m => m.Contains(Resources.Main_CreateDefaultDirError));
+                Assert.True(main.IsDisposed);
+            });
+        }
+
+        [Fact]
+        public void ClosingTheLoginWindowEndsTheProgram()
+        {
+            Ui.Run(() =>
+            {
+                Ui.NewWorkspace();
+                Util.listKC600.Clear();
+                Ui.OnDialog<UserConnect>(login => login.Close());
+                MainForm main = new MainForm();
+                // Returns once the program has ended.
+                Application.Run(main);
+
+                Assert.True(main.IsDisposed);
+            });
+        }
+
+        [Fact]
+        public void OtherXmlFilesOfTheInstallationAreLeftOutOfTheList()
+        {
+            Ui.Run(() =>
+            {
+                string workspace = Ui.NewWorkspace("KC600_1001.xml");
+                File.WriteAllText(Path.Combine(workspace, "Default", "a.xml"), "<a/>");
+                Ui.Login(0, "pass0");
+
+                Assert.Equal(new uint[] { 1001 }, Util.listKC600.Select(c => c.instanceNb));
+                Assert.False(File.Exists(Path.Combine(workspace, "Default", "a.xml")));
+            });
+        }
+
+        [Fact]
         public void RenamedControllerIsSavedToItsFile()
         {
             Ui.Run(() =>
