@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using KCF600.Properties;
 using Xunit;
@@ -116,10 +118,16 @@ namespace KCF600.Tests
                 Directory.Delete(workspace, true);
                 File.WriteAllText(workspace, "");
                 Settings.Default.Workspaces_dir = Path.Combine(workspace, "WORK");
+                // The window loads inside Show, which passes an exception of its Load on to here.
+                Exception thrown = null;
+                ThreadExceptionEventHandler handler = (s, e) => thrown = e.Exception;
+                Application.ThreadException += handler;
                 MainForm main = Ui.Login(0, "pass0");
+                Application.ThreadException -= handler;
                 File.Delete(workspace);
 
                 Assert.Contains(Ui.Messages, m => m.Contains(Resources.Main_CreateDefaultDirError));
+                Assert.Null(thrown);
                 Assert.True(main.IsDisposed);
             });
         }
