@@ -118,12 +118,13 @@ namespace KCF600.Tests
                 Directory.Delete(workspace, true);
                 File.WriteAllText(workspace, "");
                 Settings.Default.Workspaces_dir = Path.Combine(workspace, "WORK");
-                // The window loads inside Show, which passes an exception of its Load on to here.
+                // An exception thrown in the window's Load goes to Application.ThreadException.
                 Exception thrown = null;
                 ThreadExceptionEventHandler handler = (s, e) => thrown = e.Exception;
                 Application.ThreadException += handler;
-                MainForm main = Ui.Login(0, "pass0");
-                Application.ThreadException -= handler;
+                MainForm main;
+                try { main = Ui.Login(0, "pass0"); }
+                finally { Application.ThreadException -= handler; }
                 File.Delete(workspace);
 
                 Assert.Contains(Ui.Messages, m => m.Contains(Resources.Main_CreateDefaultDirError));
