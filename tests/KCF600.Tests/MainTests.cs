@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using KCF600.Properties;
 using Xunit;
@@ -103,6 +105,61 @@ namespace KCF600.Tests
 
                 Assert.True(Directory.Exists(Path.Combine(workspace, "Default")));
                 Assert.Contains(Ui.Messages, m => m.Contains(Resources.Main_DefaultDirNotExist));
+            });
+        }
+
+        [Fact]
+        public void WorkspaceFolderThatCannotBeCreatedEndsTheStart()
+        {
+            Ui.Run(() =>
+            {
+                string workspace = Ui.NewWorkspace();
+                Util.listKC600.Clear();
+                Directory.Delete(workspace, true);
+                File.WriteAllText(workspace, "");
+                Settings.Default.Workspaces_dir = Path.Combine(workspace, "WORK");
+                // An exception thrown in the window's Load goes to Application.ThreadException.
+                Exception thrown = null;
+                ThreadExceptionEventHandler handler = (s, e) => thrown = e.Exception;
+                Application.ThreadException += handler;
+                MainForm main;
+                try { main = Ui.Login(0, "pass0"); }
+                finally { Application.ThreadException -= handler; }
+                File.Delete(workspace);
+
+                Assert.Contains(Ui.Messages, m => m.Contains(Resources.Main_CreateDefaultDirError));
+                Assert.Null(thrown);
+                Assert.True(main.IsDisposed);
+            });
+        }
+
+        [Fact]
+        public void ClosingTheLoginWindowEndsTheProgram()
+        {
+            Ui.Run(() =>
+            {
+                Ui.NewWorkspace();
+                Util.listKC600.Clear();
+                Ui.OnDialog<UserConnect>(login => login.Close());
+                MainForm main = new MainForm();
+                // Returns once the program has ended.
+                Application.Run(main);
+
+                Assert.True(main.IsDisposed);
+            });
+        }
+
+        [Fact]
+        public void OtherXmlFilesOfTheInstallationAreLeftOutOfTheList()
+        {
+            Ui.Run(() =>
+            {
+                string workspace = Ui.NewWorkspace("KC600_1001.xml");
+                File.WriteAllText(Path.Combine(workspace, "Default", "a.xml"), "<a/>");
+                Ui.Login(0, "pass0");
+
+                Assert.Equal(new uint[] { 1001 }, Util.listKC600.Select(c => c.instanceNb));
+                Assert.False(File.Exists(Path.Combine(workspace, "Default", "a.xml")));
             });
         }
 
