@@ -179,19 +179,24 @@ namespace KCF600
             // before reporting.
             try
             {
-                // we read KC614 or KC601 inputStates
-                GetInputStateForOneCard(0, s);
+                // we read KC614 or KC601 inputStates; on a read error we don't question the cards either
+                // (a request that could not be sent has already disconnected the socket)
+                if (GetInputStateForOneCard(0, s) == false)
+                {
+                    this.Cursor = System.Windows.Forms.Cursors.Default;
+                    return;
+                }
 
                 // we read KC621 inputStates if any
                 foreach (objKC600_modbusCards cardCfg in Util.listKC600[idxKC600List].cardsCfg)
                 {
-                    // Only cards typed "KC621" are queried. The controller's own read above is not
-                    // checked, so a failure there does not stop the card reads.
+                    // Only cards typed "KC621" are queried.
                     if (cardCfg.typeOfCardKC6XX == "KC621")
                     {
                         if (GetInputStateForOneCard(cardCfg.modbusID, s) == false)
                         {
-                            break;              // if a read error was felt (card not present) we don't question for the next ones
+                            this.Cursor = System.Windows.Forms.Cursors.Default;
+                            return;             // if a read error was felt (card not present) we don't question for the next ones
                         }
                     }
                 }
@@ -205,6 +210,10 @@ namespace KCF600
                 s.Disconnect(false);
                 this.Cursor = System.Windows.Forms.Cursors.Default;
                 MessageBox.Show(Properties.Resources.Comm_Exception);
+            }
+            finally
+            {
+                s.Close();
             }
         }
 

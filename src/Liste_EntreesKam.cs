@@ -222,6 +222,7 @@ namespace KCF600
                 {
                     // Close socket TCP/IP connection
                     sckKC600.Disconnect(false);
+                    sckKC600.Close();
 
                     // Pointer change
                     this.Cursor = Cursors.Default;
@@ -361,6 +362,7 @@ namespace KCF600
 
             // Close socket TCP/IP connection
             sckKC600.Disconnect(false);
+            sckKC600.Close();
 
             // Pointer change
             this.Cursor = Cursors.Default;
@@ -369,9 +371,9 @@ namespace KCF600
                 MessageBox.Show(Properties.Resources.Comm_Exception);
             }
 
-            // True only after an empty reply or an exception. Connection and send failures return
-            // false before this point.
-            return connException;
+            // False after an empty reply or an exception, as after the connection and send failures
+            // above.
+            return !connException;
         }
     }
 }

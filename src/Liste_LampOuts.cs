@@ -93,7 +93,7 @@ namespace KCF600
                 }
 
                 // Placeholder until a level is entered or read. If Send is pressed before that,
-                // the parse fails and the empty catch drops the click.
+                // the parse fails and the catch shows the invalid-value message.
                 ligne.Cells[4].Value = "---";
 
                 ligne.Cells[5].Value = Resources.Send;
@@ -275,6 +275,7 @@ namespace KCF600
             }
             catch (Exception)
             {
+                MessageBox.Show(Resources.LampOuts_InvalidValue);
             }
         }
         #endregion
@@ -329,6 +330,10 @@ namespace KCF600
                 MessageBox.Show(Resources.Comm_Exception);
                 return true;
             }
+            finally
+            {
+                client.Close();
+            }
             return true;
         }
 
@@ -356,6 +361,9 @@ namespace KCF600
                 if (!TCPFunctions.SocketSend(client, cmd))
                 {
                     client.Disconnect(false);
+                    this.Cursor = Cursors.Default;
+                    MessageBox.Show(Resources.Comm_Exception);
+                    return;
                 }
                 // Blocks the UI thread for half a second before reading the reply.
                 Thread.Sleep(500);
@@ -422,6 +430,10 @@ namespace KCF600
                 this.Cursor = Cursors.Default;
                 MessageBox.Show(Resources.Comm_Exception);
                 return;
+            }
+            finally
+            {
+                client.Close();
             }
         }
 

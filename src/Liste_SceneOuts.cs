@@ -191,8 +191,8 @@ namespace KCF600
         if (e.ColumnIndex == 5 && e.RowIndex >= 0 && mainFormObj.UserCanChangeConfig)
         {
           int instanceNb = Convert.ToInt32(gvSceneOuts.Rows[e.RowIndex].Cells[0].Value);
-          // While the cell still holds "---" or an error text, ToByte throws, the empty catch
-          // swallows it, and nothing is sent.
+          // While the cell still holds "---" or an error text, ToByte throws, the catch shows the
+          // invalid-value message, and nothing is sent.
           byte val = Convert.ToByte(gvSceneOuts.Rows[e.RowIndex].Cells[4].Value.ToString());
           if (!ChangeValue(instanceNb, val))
           {
@@ -204,7 +204,10 @@ namespace KCF600
           gvSceneOuts[4, e.RowIndex].Style.BackColor = System.Drawing.Color.Yellow;
         }
       }
-      catch(Exception) { }
+      catch(Exception)
+      {
+        MessageBox.Show(Properties.Resources.Scene_InvalidValue);
+      }
     }
 
     /// <summary>
@@ -253,6 +256,10 @@ namespace KCF600
         MessageBox.Show(Properties.Resources.Comm_Exception);
         return true;
       }
+      finally
+      {
+        s.Close();
+      }
     }
 
     #region Tab Bouton
@@ -273,6 +280,9 @@ namespace KCF600
         if (!TCPFunctions.SocketSend(s, cmd))
         {
           s.Disconnect(false);
+          this.Cursor = Cursors.Default;
+          MessageBox.Show(Properties.Resources.Comm_Exception);
+          return;
         }
         // The controller gets half a second to answer before a single receive reads the whole
         // reply.
@@ -337,6 +347,10 @@ namespace KCF600
         s.Disconnect(false);
         this.Cursor = Cursors.Default;
         MessageBox.Show(Properties.Resources.Comm_Exception);
+      }
+      finally
+      {
+        s.Close();
       }
     }
     #endregion

@@ -164,7 +164,9 @@ namespace KCF600
                 }
             }
             catch (Exception)
-            { }
+            {
+                MessageBox.Show(Properties.Resources.Setpoint_InvalidValue);
+            }
         }
 
         private bool ChangeValue(int bacnetId, ushort setpoint)
@@ -210,6 +212,10 @@ namespace KCF600
                 MessageBox.Show(Properties.Resources.Comm_Exception);
                 return true;
             }
+            finally
+            {
+                s.Close();
+            }
         }
 
         private void btnRefresh_Click(object sender, EventArgs e)
@@ -231,6 +237,9 @@ namespace KCF600
                 if (TCPFunctions.SocketSend(s, command) == false)
                 {
                     s.Disconnect(false);
+                    this.Cursor = Cursors.Default;
+                    MessageBox.Show(Properties.Resources.Comm_Exception);
+                    return;
                 }
 
                 System.Threading.Thread.Sleep(500); //Let the mechanism do its job before asking for the CR
@@ -296,6 +305,10 @@ namespace KCF600
                 s.Disconnect(false);
                 this.Cursor = Cursors.Default;
                 MessageBox.Show(Properties.Resources.Comm_Exception);
+            }
+            finally
+            {
+                s.Close();
             }
         }
 

@@ -151,8 +151,12 @@ namespace KCF600
 
             try
             {
-                //Update first card
-                GetOutputStateForOneCard(0, s);
+                //Update first card; a command that could not be sent has already disconnected the socket
+                if (GetOutputStateForOneCard(0, s) == false)
+                {
+                    Cursor = Cursors.Default;
+                    return;
+                }
 
                 //Update KC631 cards
                 foreach (objKC600_modbusCards card_config in Util.listKC600[idxKC600List].cardsCfg)
@@ -161,7 +165,8 @@ namespace KCF600
                     {
                         if (GetOutputStateForOneCard(card_config.modbusID, s) == false)
                         {
-                            break;
+                            Cursor = Cursors.Default;
+                            return;
                         }
                     }
                 }
@@ -173,6 +178,10 @@ namespace KCF600
                 s.Disconnect(false);
                 Cursor = Cursors.Default;
                 MessageBox.Show(Resources.Comm_Exception);
+            }
+            finally
+            {
+                s.Close();
             }
         }//end of UpdateOutputStates
 
@@ -295,7 +304,7 @@ namespace KCF600
             if (s == null)
             {
                 MessageBox.Show(Resources.AddKC600_ConnFailed);
-                return true;
+                return false;
             }
 
             try
@@ -321,12 +330,12 @@ namespace KCF600
                 {
                     s.Disconnect(false);
                     MessageBox.Show(Resources.Comm_Error);
-                    return true;
+                    return false;
                 }
                 //recieve result
                 cmd = TCPFunctions.SocketReceive(s);
-                // Only a reply whose first character is NUL returns false; an empty or any other
-                // reply returns true.
+                // Of the replies, only one whose first character is NUL returns false; an empty or
+                // any other reply returns true.
                 if (cmd.Length > 0)
                 {
                     if (cmd[0] == 0)
@@ -342,7 +351,11 @@ namespace KCF600
             {
                 s.Disconnect(false);
                 MessageBox.Show(Resources.Comm_Exception);
-                return true;
+                return false;
+            }
+            finally
+            {
+                s.Close();
             }
         }//end of ChangeState
         #endregion

@@ -38,6 +38,7 @@ namespace KCF600
             }
             catch (Exception e)
             {
+                s?.Close();
                 return null;
             }
         }
