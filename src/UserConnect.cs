@@ -174,9 +174,8 @@ namespace KCF600
                 //Localmachine (HKEY)
                 RegistryKey localMachineKey = Registry.LocalMachine;
 
-                RegistryKey readKeys = kcf600Keys;
+                kcf600Keys.Close();
                 kcf600Keys = localMachineKey.OpenSubKey("SOFTWARE\\" + Application.ProductName, true);
-                readKeys.Close();
                 RegisterApp registerWindow = new RegisterApp(mainFormObj);
                 registerWindow.ShowDialog();
                 if (mainFormObj.GetAppIsRegistered())

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using KCF600.Properties;
+using Microsoft.Win32;
 using Xunit;
 
 namespace KCF600.Tests
@@ -74,6 +75,8 @@ namespace KCF600.Tests
             Ui.Run(() =>
             {
                 Ui.NewWorkspace();
+                // A first start: the login window creates the program's keys.
+                Registry.LocalMachine.DeleteSubKeyTree("SOFTWARE\\KCF600", false);
                 Ui.OnDialog<RegisterApp>(register =>
                 {
                     Ui.Field<TextBox>(register, "txtKey").Text = "bWFkZS11cCBrZXkgMTIzNDU2Nzg5MDEyMzQ1Ng==";
@@ -91,6 +94,8 @@ namespace KCF600.Tests
 
                 Assert.Contains(Ui.Messages, m => m.Contains(Resources.Register_InvalidKey));
                 Assert.False(main.GetAppIsRegistered());
+                // The login after the registration window went through.
+                Assert.Equal("KCF600 - Installation : Default", main.Text);
             });
         }
 
