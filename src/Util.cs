@@ -3506,7 +3506,7 @@ namespace KCF600
                 // The flag becomes true when the entry being read fails a check. After each entry,
                 // a true value drops that entry and clears the flag for the next one, so one bad
                 // entry never rejects the others.
-                bool readCalendarsAreValid = false;
+                bool calendarIsInvalid = false;
                 for (int i = 0; i < tmpData.Count; i++)
                 {
                     XmlNodeList tmpCalendarNodes = tmpData[i].ChildNodes;
@@ -3524,7 +3524,7 @@ namespace KCF600
                                 // Numbers outside 1 to 80 are rejected.
                                 if (tmpCalendar.instanceNb < 1 || tmpCalendar.instanceNb > 80)
                                 {
-                                    readCalendarsAreValid = true;
+                                    calendarIsInvalid = true;
                                 }
                                 // An entry whose instanceNb already exists in calendarList is
                                 // dropped. This catches a number repeated within the same file
@@ -3532,7 +3532,7 @@ namespace KCF600
                                 // replace, the old list is not compared.
                                 if (calendarList.FindIndex(cal => cal.instanceNb == tmpCalendar.instanceNb) != -1)
                                 {
-                                    readCalendarsAreValid = true;
+                                    calendarIsInvalid = true;
                                 }
                                 break;
 
@@ -3548,7 +3548,7 @@ namespace KCF600
                                 // Only types 0 and 2 are kept.
                                 tmpCalendar.date.type = Convert.ToByte(child.InnerText);
                                 if (tmpCalendar.date.type != 0 && tmpCalendar.date.type != 2)
-                                    readCalendarsAreValid = true;
+                                    calendarIsInvalid = true;
                                 break;
 
                             case "date":
@@ -3561,7 +3561,7 @@ namespace KCF600
                                 }
                                 catch (Exception)
                                 {
-                                    readCalendarsAreValid = true;
+                                    calendarIsInvalid = true;
                                     break;
                                 }
                                 break;
@@ -3572,27 +3572,27 @@ namespace KCF600
                                 // weekday 1 to 7.
                                 tmpCalendar.date.wnd[0] = Convert.ToByte(child.InnerText);
                                 if (tmpCalendar.date.wnd[0] < 1 || ((tmpCalendar.date.wnd[0] > 12) && (tmpCalendar.date.wnd[0] < 255)))
-                                    readCalendarsAreValid = true;
+                                    calendarIsInvalid = true;
                                 break;
 
                             case "wnd1":
                                 tmpCalendar.date.wnd[1] = Convert.ToByte(child.InnerText);
                                 if (tmpCalendar.date.wnd[1] < 1 || ((tmpCalendar.date.wnd[1] > 5) && (tmpCalendar.date.wnd[1] < 255)))
-                                    readCalendarsAreValid = true;
+                                    calendarIsInvalid = true;
                                 break;
 
                             case "wnd2":
                                 tmpCalendar.date.wnd[2] = Convert.ToByte(child.InnerText);
                                 if (tmpCalendar.date.wnd[2] < 1 || tmpCalendar.date.wnd[2] > 7)
-                                    readCalendarsAreValid = true;
+                                    calendarIsInvalid = true;
                                 break;
                         }
 
                     }
 
-                    if (readCalendarsAreValid)
+                    if (calendarIsInvalid)
                     {
-                        readCalendarsAreValid = false;
+                        calendarIsInvalid = false;
                     }
                     else
                     {
