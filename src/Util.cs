@@ -1647,7 +1647,7 @@ namespace KCF600
             XmlNodeList tmpData = xmldoc.SelectNodes("//bacLuxLevelInput");
             for (int i = 0; i < tmpData.Count; i++)
             {
-                LightLevel tmpBinaryInput = new LightLevel();
+                LightLevel tmpLightLevel = new LightLevel();
                 foreach (XmlNode child in tmpData[i])
                 {
                     switch (child.Name)
@@ -1660,7 +1660,7 @@ namespace KCF600
                             {
                                 return Properties.Resources.ReadCfg_LightLevelSameInst;
                             }
-                            tmpBinaryInput.instanceNb = instNb;
+                            tmpLightLevel.instanceNb = instNb;
 
                             break;
 
@@ -1671,37 +1671,37 @@ namespace KCF600
                             }
                             else
                             {
-                                tmpBinaryInput.name = child.InnerText;
-                                if (tmpBinaryInput.name.Length > 64)
+                                tmpLightLevel.name = child.InnerText;
+                                if (tmpLightLevel.name.Length > 64)
                                 {
-                                    tmpBinaryInput.name = tmpBinaryInput.name.Substring(0, 64); //max string length for all objects
+                                    tmpLightLevel.name = tmpLightLevel.name.Substring(0, 64); //max string length for all objects
                                 }
                             }
                             break;
 
                         case "descr":
-                            tmpBinaryInput.description = child.InnerText;
-                            if (tmpBinaryInput.description.Length > 255)
+                            tmpLightLevel.description = child.InnerText;
+                            if (tmpLightLevel.description.Length > 255)
                             {
-                                tmpBinaryInput.description = tmpBinaryInput.description.Substring(0, 255);
+                                tmpLightLevel.description = tmpLightLevel.description.Substring(0, 255);
                             }
                             break;
 
                         case "useDefaultName":
-                            tmpBinaryInput.useDefName = (child.InnerText.ToLower() == "true" ? true : false);
+                            tmpLightLevel.useDefName = (child.InnerText.ToLower() == "true" ? true : false);
                             break;
 
                         case "useDefaultDescr":
-                            tmpBinaryInput.useDefDescr = (child.InnerText.ToLower() == "true" ? true : false);
+                            tmpLightLevel.useDefDescr = (child.InnerText.ToLower() == "true" ? true : false);
                             break;
 
                         case "unsubscrCOV":
-                            tmpBinaryInput.unsubscrCOV = (child.InnerText.ToLower() == "true" ? true : false);
+                            tmpLightLevel.unsubscrCOV = (child.InnerText.ToLower() == "true" ? true : false);
                             break;
                     }
                 }
 
-                kc600.lightLevelsCfg.Add(tmpBinaryInput);
+                kc600.lightLevelsCfg.Add(tmpLightLevel);
             }
             return string.Empty;
         }
