@@ -280,7 +280,7 @@ namespace KCF600
             // The English setting gives 0 and any other setting gives 1. The number is stored in
             // defaultLangForStrings and selects which text set below is used.
             int num = (Properties.Settings.Default.app_language == "English") ? 0 : 1;
-            int loopInt = 1;
+            int outputPosition = 1;
             kc600.defaultLangForStrings = Convert.ToByte(num);
             switch (num)
             {
@@ -354,11 +354,11 @@ namespace KCF600
                     {
                         if (output.useDefDescr)
                         {
-                            // loopInt counts every output, renamed or not, so the number shown is
+                            // outputPosition counts every output, renamed or not, so the number shown is
                             // the output's position in outputCfg, not its instanceNb.
-                            output.description = string.Format("Output #{0:00} in lighting control panel", loopInt);
+                            output.description = string.Format("Output #{0:00} in lighting control panel", outputPosition);
                         }
-                        loopInt++;
+                        outputPosition++;
                     }
 
                     //lamps
@@ -479,9 +479,9 @@ namespace KCF600
                     {
                         if (output.useDefDescr)
                         {
-                            output.description = string.Format("Sortie #{0:00} dans le panneau de controle d'eclairage", loopInt);
+                            output.description = string.Format("Sortie #{0:00} dans le panneau de controle d'eclairage", outputPosition);
                         }
-                        loopInt++;
+                        outputPosition++;
                     }
 
                     //lamps
