@@ -766,8 +766,7 @@ namespace KCF600
             XmlNode nodeKC600Param = xmldoc.SelectSingleNode("//kc600BacnetParam");
             foreach (XmlNode param in nodeKC600Param)
             {
-                String nodeName = param.Name;
-                switch (nodeName)
+                switch (param.Name)
                 {
                     case "vendorNb":
                         // vendorNb must be one of DataModels.vendorNbs. Convert.ToUInt16 throws
