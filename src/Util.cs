@@ -908,17 +908,17 @@ namespace KCF600
                         // Names are capped at 64 characters and descriptions at 255. Longer text
                         // in the file is shortened without a message. location is stored with no
                         // length cap.
-                        if (kc600.name.Length > 64)
+                        if (kc600.name.Length > MAX_LENGTH_NAME)
                         {
-                            kc600.name = kc600.name.Substring(0, 64); //max string length for all objects
+                            kc600.name = kc600.name.Substring(0, MAX_LENGTH_NAME); //max string length for all objects
                         }
                         break;
 
                     case "descr":
                         kc600.description = param.InnerText;
-                        if (kc600.description.Length > 255)
+                        if (kc600.description.Length > MAX_LENGTH_DESCR)
                         {
-                            kc600.description = kc600.description.Substring(0, 255);
+                            kc600.description = kc600.description.Substring(0, MAX_LENGTH_DESCR);
                         }
                         break;
 
@@ -954,9 +954,9 @@ namespace KCF600
                     case "password":
                         kc600.password = param.InnerText;
                         // Passwords are capped at 20 characters without a message.
-                        if (kc600.password.Length > 20)
+                        if (kc600.password.Length > MAX_LENGTH_PASSWORD)
                         {
-                            kc600.password = kc600.password.Substring(0, 20); //max string length for these strings = 20
+                            kc600.password = kc600.password.Substring(0, MAX_LENGTH_PASSWORD); //max string length for these strings = 20
                         }
                         break;
 
@@ -1103,18 +1103,18 @@ namespace KCF600
                             else
                             {
                                 tmpBinaryInput.name = child.InnerText;
-                                if (tmpBinaryInput.name.Length > 64)
+                                if (tmpBinaryInput.name.Length > MAX_LENGTH_NAME)
                                 {
-                                    tmpBinaryInput.name = tmpBinaryInput.name.Substring(0, 64); //max string length for all objects
+                                    tmpBinaryInput.name = tmpBinaryInput.name.Substring(0, MAX_LENGTH_NAME); //max string length for all objects
                                 }
                             }
                             break;
 
                         case "descr":
                             tmpBinaryInput.description = child.InnerText;
-                            if (tmpBinaryInput.description.Length > 255)
+                            if (tmpBinaryInput.description.Length > MAX_LENGTH_DESCR)
                             {
-                                tmpBinaryInput.description = tmpBinaryInput.description.Substring(0, 255);
+                                tmpBinaryInput.description = tmpBinaryInput.description.Substring(0, MAX_LENGTH_DESCR);
                             }
                             break;
                         case "useDefaultName":
@@ -1210,9 +1210,9 @@ namespace KCF600
                             else
                             {
                                 tmpBinaryInput.name = child.InnerText;
-                                if (tmpBinaryInput.name.Length > 64)
+                                if (tmpBinaryInput.name.Length > MAX_LENGTH_NAME)
                                 {
-                                    tmpBinaryInput.name = tmpBinaryInput.name.Substring(0, 64); //max string length for all objects
+                                    tmpBinaryInput.name = tmpBinaryInput.name.Substring(0, MAX_LENGTH_NAME); //max string length for all objects
                                 }
                             }
                             break;
@@ -1223,9 +1223,9 @@ namespace KCF600
 
                         case "descr":
                             tmpBinaryInput.description = child.InnerText;
-                            if (tmpBinaryInput.description.Length > 255)
+                            if (tmpBinaryInput.description.Length > MAX_LENGTH_DESCR)
                             {
-                                tmpBinaryInput.description = tmpBinaryInput.description.Substring(0, 255);
+                                tmpBinaryInput.description = tmpBinaryInput.description.Substring(0, MAX_LENGTH_DESCR);
                             }
                             break;
                         case "useDefaultName":
@@ -1306,18 +1306,18 @@ namespace KCF600
                             else
                             {
                                 tmpBinaryOutput.name = child.InnerText;
-                                if (tmpBinaryOutput.name.Length > 64)
+                                if (tmpBinaryOutput.name.Length > MAX_LENGTH_NAME)
                                 {
-                                    tmpBinaryOutput.name = tmpBinaryOutput.name.Substring(0, 64); //max string length for all objects
+                                    tmpBinaryOutput.name = tmpBinaryOutput.name.Substring(0, MAX_LENGTH_NAME); //max string length for all objects
                                 }
                             }
                             break;
 
                         case "descr":
                             tmpBinaryOutput.description = child.InnerText;
-                            if (tmpBinaryOutput.description.Length > 255)
+                            if (tmpBinaryOutput.description.Length > MAX_LENGTH_DESCR)
                             {
-                                tmpBinaryOutput.description = tmpBinaryOutput.description.Substring(0, 255);
+                                tmpBinaryOutput.description = tmpBinaryOutput.description.Substring(0, MAX_LENGTH_DESCR);
                             }
                             break;
 
@@ -1432,18 +1432,18 @@ namespace KCF600
                             else
                             {
                                 tmpLampOut.name = child.InnerText;
-                                if (tmpLampOut.name.Length > 64)
+                                if (tmpLampOut.name.Length > MAX_LENGTH_NAME)
                                 {
-                                    tmpLampOut.name = tmpLampOut.name.Substring(0, 64); //max string length for all objects
+                                    tmpLampOut.name = tmpLampOut.name.Substring(0, MAX_LENGTH_NAME); //max string length for all objects
                                 }
                             }
                             break;
 
                         case "descr":
                             tmpLampOut.description = child.InnerText;
-                            if (tmpLampOut.description.Length > 255)
+                            if (tmpLampOut.description.Length > MAX_LENGTH_DESCR)
                             {
-                                tmpLampOut.description = tmpLampOut.description.Substring(0, 255);
+                                tmpLampOut.description = tmpLampOut.description.Substring(0, MAX_LENGTH_DESCR);
                             }
                             break;
 
@@ -1507,18 +1507,18 @@ namespace KCF600
                             else
                             {
                                 tmpSceneOut.name = child.InnerText;
-                                if (tmpSceneOut.name.Length > 64)
+                                if (tmpSceneOut.name.Length > MAX_LENGTH_NAME)
                                 {
-                                    tmpSceneOut.name = tmpSceneOut.name.Substring(0, 64); //max string length for all objects
+                                    tmpSceneOut.name = tmpSceneOut.name.Substring(0, MAX_LENGTH_NAME); //max string length for all objects
                                 }
                             }
                             break;
 
                         case "descr":
                             tmpSceneOut.description = child.InnerText;
-                            if (tmpSceneOut.description.Length > 255)
+                            if (tmpSceneOut.description.Length > MAX_LENGTH_DESCR)
                             {
-                                tmpSceneOut.description = tmpSceneOut.description.Substring(0, 255);
+                                tmpSceneOut.description = tmpSceneOut.description.Substring(0, MAX_LENGTH_DESCR);
                             }
                             break;
 
@@ -1599,18 +1599,18 @@ namespace KCF600
                             else
                             {
                                 tmpSetpoint.name = child.InnerText;
-                                if (tmpSetpoint.name.Length > 64)
+                                if (tmpSetpoint.name.Length > MAX_LENGTH_NAME)
                                 {
-                                    tmpSetpoint.name = tmpSetpoint.name.Substring(0, 64); //max string length for all objects
+                                    tmpSetpoint.name = tmpSetpoint.name.Substring(0, MAX_LENGTH_NAME); //max string length for all objects
                                 }
                             }
                             break;
 
                         case "descr":
                             tmpSetpoint.description = child.InnerText;
-                            if (tmpSetpoint.description.Length > 255)
+                            if (tmpSetpoint.description.Length > MAX_LENGTH_DESCR)
                             {
-                                tmpSetpoint.description = tmpSetpoint.description.Substring(0, 255);
+                                tmpSetpoint.description = tmpSetpoint.description.Substring(0, MAX_LENGTH_DESCR);
                             }
                             break;
 
@@ -1671,18 +1671,18 @@ namespace KCF600
                             else
                             {
                                 tmpLightLevel.name = child.InnerText;
-                                if (tmpLightLevel.name.Length > 64)
+                                if (tmpLightLevel.name.Length > MAX_LENGTH_NAME)
                                 {
-                                    tmpLightLevel.name = tmpLightLevel.name.Substring(0, 64); //max string length for all objects
+                                    tmpLightLevel.name = tmpLightLevel.name.Substring(0, MAX_LENGTH_NAME); //max string length for all objects
                                 }
                             }
                             break;
 
                         case "descr":
                             tmpLightLevel.description = child.InnerText;
-                            if (tmpLightLevel.description.Length > 255)
+                            if (tmpLightLevel.description.Length > MAX_LENGTH_DESCR)
                             {
-                                tmpLightLevel.description = tmpLightLevel.description.Substring(0, 255);
+                                tmpLightLevel.description = tmpLightLevel.description.Substring(0, MAX_LENGTH_DESCR);
                             }
                             break;
 
@@ -1745,18 +1745,18 @@ namespace KCF600
                             else
                             {
                                 tmpGroup.name = child.InnerText;
-                                if (tmpGroup.name.Length > 64)
+                                if (tmpGroup.name.Length > MAX_LENGTH_NAME)
                                 {
-                                    tmpGroup.name = tmpGroup.name.Substring(0, 64); //max string length for all objects
+                                    tmpGroup.name = tmpGroup.name.Substring(0, MAX_LENGTH_NAME); //max string length for all objects
                                 }
                             }
                             break;
 
                         case "descr":
                             tmpGroup.descr = child.InnerText;
-                            if (tmpGroup.descr.Length > 255)
+                            if (tmpGroup.descr.Length > MAX_LENGTH_DESCR)
                             {
-                                tmpGroup.descr = tmpGroup.descr.Substring(0, 255);
+                                tmpGroup.descr = tmpGroup.descr.Substring(0, MAX_LENGTH_DESCR);
                             }
                             break;
 
@@ -2327,9 +2327,9 @@ namespace KCF600
                             else
                             {
                                 tmpSchedule.name = child.InnerText;
-                                if (tmpSchedule.name.Length > 64)
+                                if (tmpSchedule.name.Length > MAX_LENGTH_NAME)
                                 {
-                                    tmpSchedule.name = tmpSchedule.name.Substring(0, 64); //max string length for all objects
+                                    tmpSchedule.name = tmpSchedule.name.Substring(0, MAX_LENGTH_NAME); //max string length for all objects
                                 }
                             }
                             break;
