@@ -874,7 +874,7 @@ namespace KCF600
 
                     case "instanceNb":
                         kc600.instanceNb = Convert.ToUInt32(param.InnerText);
-                        if (kc600.instanceNb < 0 || kc600.instanceNb > 4194303)
+                        if (kc600.instanceNb < 0 || kc600.instanceNb > MAX_INSTANCE_NB)
                         {
                             return Properties.Resources.ReadCfg_InvalidInst;
                         }
