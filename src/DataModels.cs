@@ -408,7 +408,7 @@ namespace KCF600
             /// Every entry starts at 2, which is OPT_SET_VAL_KEEP.
             /// </summary>
             public byte[,] optionsApplFromBACnetReq = new byte[2, 4] { { 2, 2, 2, 2 }, { 2, 2, 2, 2 } };
-            public byte priority = 240;
+            public byte priority = Util.HIGHEST_PRIORITY;
 
             public uint bindedInput_InstNb;
             public bool applyRelinqWhenTurnedOff;

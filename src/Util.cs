@@ -2358,13 +2358,13 @@ namespace KCF600
                             // Accepted priorities are 1 to 16 and 240; any other value, such as 0,
                             // 17 or 200, is replaced by 240. Convert.ToByte throws for text above
                             // 255.
-                            if ((prior > 0 & prior <= 16) || prior == 240)
+                            if ((prior > 0 & prior <= 16) || prior == HIGHEST_PRIORITY)
                             {
                                 tmpSchedule.priority = prior;
                             }
                             else
                             {
-                                tmpSchedule.priority = 240;
+                                tmpSchedule.priority = HIGHEST_PRIORITY;
                             }
                             break;
 
