@@ -2182,7 +2182,7 @@ namespace KCF600
                         case "instanceNb":
                             // Numbers 1 to 80 are accepted, matching MAX_NUMBER_OF_CALENDARS.
                             tmpCalendar.instanceNb = Convert.ToUInt32(child.InnerText);
-                            if (tmpCalendar.instanceNb < 1 || tmpCalendar.instanceNb > 80)
+                            if (tmpCalendar.instanceNb < 1 || tmpCalendar.instanceNb > MAX_NUMBER_OF_CALENDARS)
                             {
                                 return Properties.Resources.ReadCfg_CalInvalidId;
                             }
@@ -3521,7 +3521,7 @@ namespace KCF600
                             case "instanceNb":
                                 tmpCalendar.instanceNb = Convert.ToUInt32(child.InnerText);
                                 // Numbers outside 1 to 80 are rejected.
-                                if (tmpCalendar.instanceNb < 1 || tmpCalendar.instanceNb > 80)
+                                if (tmpCalendar.instanceNb < 1 || tmpCalendar.instanceNb > MAX_NUMBER_OF_CALENDARS)
                                 {
                                     calendarIsInvalid = true;
                                 }
