@@ -123,7 +123,7 @@ namespace KCF600
         {
             // noList must be a valid index into Util.listKC600; the grid is only filled after this
             // lookup succeeds.
-            DataModels.objKC600_Config temp = Util.listKC600[noList];
+            DataModels.objKC600_Config kc600 = Util.listKC600[noList];
 
             //
             // KC600 Datas
@@ -148,7 +148,7 @@ namespace KCF600
             dgvr.Cells[0].Value = szName;
             // The controller itself is always listed at address "0"; cards show their modbusID.
             dgvr.Cells[1].Value = "0";
-            dgvr.Cells[2].Value = temp.versionSoftware_READonly;
+            dgvr.Cells[2].Value = kc600.versionSoftware_READonly;
 
             iRow = gvVersions.Rows.Add();
 
@@ -157,12 +157,12 @@ namespace KCF600
             // (BSP)".
             dgvr.Cells[0].Value = szName + " (BSP)";
             dgvr.Cells[1].Value = "0";
-            dgvr.Cells[2].Value = temp.firmwareRev_READonly;
+            dgvr.Cells[2].Value = kc600.firmwareRev_READonly;
 
             //
             // Cartes d'extensions
             //
-            foreach (var cardCfg in temp.cardsCfg)
+            foreach (var cardCfg in kc600.cardsCfg)
             {
                 iRow = gvVersions.Rows.Add();
 
