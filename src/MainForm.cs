@@ -879,23 +879,23 @@ namespace KCF600
 
         private void miImport_Click(object sender, EventArgs e)
         {
-            OpenFileDialog ShowDialog = new OpenFileDialog
+            OpenFileDialog openFileDialog = new OpenFileDialog
             {
                 Filter = Properties.Resources.Main_XMLFile + " (*.xml)|*.xml",
                 FilterIndex = 1,
                 Multiselect = false
             };
 
-            if (ShowDialog.ShowDialog() == DialogResult.OK)
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
                     // A file inside the current workspace is refused, because the import copies
                     // the file into that same folder.
-                    if (!ShowDialog.FileName.Replace('\\', '/').Contains((Settings.Default.Workspaces_dir + Settings.Default.current_workspace).Replace('\\', '/')))
+                    if (!openFileDialog.FileName.Replace('\\', '/').Contains((Settings.Default.Workspaces_dir + Settings.Default.current_workspace).Replace('\\', '/')))
                     {
                         DataModels.objKC600_Config configRead = new DataModels.objKC600_Config();
-                        String msgErr = Util.ParseKC600Config(configRead, ShowDialog.FileName);
+                        String msgErr = Util.ParseKC600Config(configRead, openFileDialog.FileName);
                         if (msgErr == String.Empty)
                         {
                             int iRet;
@@ -925,7 +925,7 @@ namespace KCF600
                                 // The workspace file is named from instanceNb, not from the
                                 // configuration name. Two configurations with the same instanceNb
                                 // would share one file.
-                                File.Copy(ShowDialog.FileName, Settings.Default.Workspaces_dir + Settings.Default.current_workspace + "\\KC600_" + configRead.instanceNb.ToString() + ".xml");
+                                File.Copy(openFileDialog.FileName, Settings.Default.Workspaces_dir + Settings.Default.current_workspace + "\\KC600_" + configRead.instanceNb.ToString() + ".xml");
                                 UpdateTreeView();
                             }
                             // Kc600 instance is already in the list
@@ -952,7 +952,7 @@ namespace KCF600
                                         }
                                     }
                                     Util.listKC600.Add(configRead);
-                                    File.Copy(ShowDialog.FileName, Settings.Default.Workspaces_dir + Settings.Default.current_workspace
+                                    File.Copy(openFileDialog.FileName, Settings.Default.Workspaces_dir + Settings.Default.current_workspace
                                         + "\\KC600_" + configRead.instanceNb.ToString() + ".xml");
                                     UpdateTreeView();
                                 }
@@ -989,18 +989,18 @@ namespace KCF600
                         Settings.Default.Workspaces_dir + Settings.Default.current_workspace + "\\KC600_" 
                         + Util.listKC600[tvMain.SelectedNode.Index].instanceNb.ToString() + ".xml");
 
-                    SaveFileDialog ShowDialog = new SaveFileDialog
+                    SaveFileDialog saveFileDialog = new SaveFileDialog
                     {
                         Filter = Properties.Resources.Main_XMLFile + " (*.xml)|*.xml",
                     };
 
-                    if (ShowDialog.ShowDialog() == DialogResult.OK)
+                    if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         // Exporting into the current workspace folder is refused.
-                        if (!ShowDialog.FileName.Replace('\\', '/').Contains((Settings.Default.Workspaces_dir + Settings.Default.current_workspace).Replace('\\', '/')))
+                        if (!saveFileDialog.FileName.Replace('\\', '/').Contains((Settings.Default.Workspaces_dir + Settings.Default.current_workspace).Replace('\\', '/')))
                         {
                             File.Copy(Settings.Default.Workspaces_dir + Settings.Default.current_workspace + "\\KC600_" 
-                            + Util.listKC600[tvMain.SelectedNode.Index].instanceNb.ToString() + ".xml", ShowDialog.FileName, true);
+                            + Util.listKC600[tvMain.SelectedNode.Index].instanceNb.ToString() + ".xml", saveFileDialog.FileName, true);
                         }
                         else
                         {
