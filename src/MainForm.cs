@@ -1301,7 +1301,7 @@ namespace KCF600
         private void miAddKC600_Click(object sender, EventArgs e)
         {
             // At most 128 controllers can exist in one installation.
-            if (Util.listKC600.Count < 128)
+            if (Util.listKC600.Count < Util.MAX_NUMBER_OF_KC600)
             {
                 new AddKC600(this) { StartPosition = FormStartPosition.CenterParent }.ShowDialog();
             }
@@ -1420,12 +1420,12 @@ namespace KCF600
                 {
                     DataModels.objGroup_Config newGroup = new DataModels.objGroup_Config();
 
-                    if (Util.listKC600[selectIndex].groupCfg.Count < 80)
+                    if (Util.listKC600[selectIndex].groupCfg.Count < Util.MAX_NUMBER_OF_GROUPS)
                     {
                         // The first unused ID from 99001 to 99127 is taken. Because fewer than 80
                         // groups exist at this point, at least one of the 127 candidates is always
                         // free.
-                        for (UInt32 idxGroup = 99001; idxGroup < 99128; idxGroup++)
+                        for (UInt32 idxGroup = Util.IDX_OF_FIRST_GROUP; idxGroup < 99128; idxGroup++)
                         {
                             // Take the first group ID that is not used yet
                             if (!Util.listKC600[selectIndex].groupCfg.Any(y => y.groupID_MainDigits == idxGroup))
@@ -1473,7 +1473,7 @@ namespace KCF600
                     }
                     else
                     {
-                        MessageBox.Show(Properties.Resources.Main_MaxGroupReached + 80 + ")");
+                        MessageBox.Show(Properties.Resources.Main_MaxGroupReached + Util.MAX_NUMBER_OF_GROUPS + ")");
                     }
                 }
             }
@@ -1547,7 +1547,7 @@ namespace KCF600
 
                     if ((idKC600toCopyFrom >= 0) && (idxGroup >= 0))
                     {
-                        if (Util.listKC600[idKC600toCopyTo].groupCfg.Count < 80)
+                        if (Util.listKC600[idKC600toCopyTo].groupCfg.Count < Util.MAX_NUMBER_OF_GROUPS)
                         {
                             DataModels.objGroup_Config newGroup = Util.listKC600[idKC600toCopyFrom].groupCfg[idxGroup].Clone();
 
@@ -1559,7 +1559,7 @@ namespace KCF600
 
                             // The new ID is chosen against the target controller's groups, not the
                             // source's, because the copy lives in the target's list.
-                            for (UInt32 groupID = 99001; groupID < 99128; groupID++)
+                            for (UInt32 groupID = Util.IDX_OF_FIRST_GROUP; groupID < 99128; groupID++)
                             {
                                 // Take the first group ID that is not used yet
                                 if (!Util.listKC600[idKC600toCopyTo].groupCfg.Any(y => y.groupID_MainDigits == groupID))
@@ -1598,7 +1598,7 @@ namespace KCF600
                         }
                         else
                         {
-                            MessageBox.Show(Properties.Resources.Main_MaxGroupReached + 80 + ")");
+                            MessageBox.Show(Properties.Resources.Main_MaxGroupReached + Util.MAX_NUMBER_OF_GROUPS + ")");
                         }
                     }
                 }
@@ -1620,11 +1620,11 @@ namespace KCF600
                 {
                     DataModels.objSchedule newSchedule = new DataModels.objSchedule();
 
-                    if (Util.listKC600[selectIndex].schedulesCfg.Count < 20)
+                    if (Util.listKC600[selectIndex].schedulesCfg.Count < Util.MAX_NUMBER_OF_SCHEDULES)
                     {
                         // The first unused schedule number from 1 to 20 is taken. For example,
                         // with 1 and 2 in use the new one is 3, named "SCHEDULE_03".
-                        for (UInt32 idxSched = 1; idxSched <= 20; idxSched++)
+                        for (UInt32 idxSched = 1; idxSched <= Util.MAX_NUMBER_OF_SCHEDULES; idxSched++)
                         {
                             // Take the first schedule number that is not used yet
                             if (!Util.listKC600[selectIndex].schedulesCfg.Any(y => y.instanceNb == idxSched))
@@ -1671,7 +1671,7 @@ namespace KCF600
                     }
                     else
                     {
-                        MessageBox.Show(Properties.Resources.Main_MaxSchedReached + 20 + ")");
+                        MessageBox.Show(Properties.Resources.Main_MaxSchedReached + Util.MAX_NUMBER_OF_SCHEDULES + ")");
                     }
 
                 }
