@@ -904,17 +904,17 @@ namespace KCF600
                             configRead.transmitOccured = 1;
                             iRet = Util.listKC600.FindIndex(configKC600 => configKC600.instanceNb == configRead.instanceNb);
                             // Kc600 instance does not already exist in the list 
-                            if (iRet == -1)
+                            if (iRet == IDX_NOT_FOUND)
                             {
                                 // Check that name does not already exist
                                 iRet = 0;
                                 // The user is asked again until the name differs from every loaded
                                 // configuration. The tree is sorted by name, and name collisions
                                 // are kept out.
-                                while (iRet != -1)
+                                while (iRet != IDX_NOT_FOUND)
                                 {
                                     iRet = Util.listKC600.FindIndex(configKC600 => configKC600.name == configRead.name);
-                                    if (iRet != -1)
+                                    if (iRet != IDX_NOT_FOUND)
                                     {
                                         configRead.name = CustomInputMessageBox.ShowBox(Resources.Main_KC600NameExists, Resources.Main_KC600NameExistsTitle);
                                         // The copied file keeps the old name until the configuration is saved.
@@ -942,10 +942,10 @@ namespace KCF600
                                     Util.listKC600.RemoveAt(iRet);
                                     // Check that name does not already exist
                                     iRet = 0;
-                                    while (iRet != -1)
+                                    while (iRet != IDX_NOT_FOUND)
                                     {
                                         iRet = Util.listKC600.FindIndex(configKC600 => configKC600.name == configRead.name);
-                                        if (iRet != -1)
+                                        if (iRet != IDX_NOT_FOUND)
                                         {
                                             configRead.name = CustomInputMessageBox.ShowBox(Resources.Main_KC600NameExists, Resources.Main_KC600NameExistsTitle);
                                             configRead.changeOccured = true;
@@ -1087,7 +1087,7 @@ namespace KCF600
                 // Search the KC600 in the new tree
                 int result = Util.listKC600.FindIndex(configKC600 => configKC600.instanceNb == oldInstanceNb);
                 // KC600 exists
-                if (result != -1)
+                if (result != IDX_NOT_FOUND)
                 {
                     // Select the KC600 that was selected before update
                     SelectTreeIndex(result);
@@ -1466,7 +1466,7 @@ namespace KCF600
 
                         UpdateGroupTreeView(selectIndex);
                         int i = Util.listKC600[selectIndex].groupCfg.FindIndex(group => group.groupID_MainDigits == newGroup.groupID_MainDigits);
-                        if (i != -1)
+                        if (i != IDX_NOT_FOUND)
                         {
                             tvMain.SelectedNode = tvMain.Nodes[selectIndex].Nodes[IDX_OF_GROUP_NODE].Nodes[i];
                         }
@@ -1591,7 +1591,7 @@ namespace KCF600
                             Util.listKC600[idKC600toCopyTo].groupCfg = Util.listKC600[idKC600toCopyTo].groupCfg.OrderBy(x => x.name).ToList();
                             UpdateGroupTreeView(idKC600toCopyTo);
                             int iGroupNewKC600 = Util.listKC600[idKC600toCopyTo].groupCfg.FindIndex(group => group.groupID_MainDigits == newGroup.groupID_MainDigits);
-                            if (iGroupNewKC600 != -1)
+                            if (iGroupNewKC600 != IDX_NOT_FOUND)
                             {
                                 tvMain.SelectedNode = tvMain.Nodes[idKC600toCopyTo].Nodes[IDX_OF_GROUP_NODE].Nodes[iGroupNewKC600];
                             }
@@ -1664,7 +1664,7 @@ namespace KCF600
                         UpdateScheduleTreeView(selectIndex);
 
                         int scheduleIdx = Util.listKC600[selectIndex].schedulesCfg.FindIndex(schedule => schedule.instanceNb == newSchedule.instanceNb);
-                        if (scheduleIdx != -1)
+                        if (scheduleIdx != IDX_NOT_FOUND)
                         {
                             tvMain.SelectedNode = tvMain.Nodes[selectIndex].Nodes[IDX_OF_SCHEDULE_NODE].Nodes[scheduleIdx];
                         }
