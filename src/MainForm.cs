@@ -850,18 +850,18 @@ namespace KCF600
         private void miDisconnect_Click(object sender, EventArgs e)
         {
             userDisconnect = true;
-            bool transEver = false;
+            bool transmitPending = false;
             foreach (var config in Util.listKC600)
             {
                 if (config.transmitOccured == 1)
                 {
-                    transEver = true;
+                    transmitPending = true;
                     break;
                 }
             }
             // With nothing pending transmission, the app restarts at once. Otherwise Close runs
             // the FormClosing prompt, and FormClosing restarts when userDisconnect is set.
-            if (!transEver)
+            if (!transmitPending)
             {
                 Application.Restart();
                 return;
