@@ -1184,8 +1184,8 @@ namespace KCF600
         /// </summary>
         private bool DecompressFile(string sDir, GZipStream zipStream)
         {
-            byte[] bLength = new byte[4];
-            int bytesRead = ReadAll(zipStream, bLength, 4);
+            byte[] buffer = new byte[4];
+            int bytesRead = ReadAll(zipStream, buffer, 4);
             if (bytesRead < 4)
             {
                 return false;
@@ -1193,21 +1193,21 @@ namespace KCF600
 
             // The character count and content length are read with BitConverter in the machine's
             // byte order, the same order CompressFile used to write them.
-            int iLength = BitConverter.ToInt32(bLength, 0);
-            bLength = new byte[2];
+            int iLength = BitConverter.ToInt32(buffer, 0);
+            buffer = new byte[2];
             StringBuilder sbName = new StringBuilder();
             for (int i = 0; i < iLength; i++)
             {
-                ReadAll(zipStream, bLength, 2);
-                char cCh = BitConverter.ToChar(bLength, 0);
+                ReadAll(zipStream, buffer, 2);
+                char cCh = BitConverter.ToChar(buffer, 0);
                 sbName.Append(cCh);
             }
             string sFileName = sbName.ToString();
-            bLength = new byte[4];
-            ReadAll(zipStream, bLength, 4);
-            int iFileLenght = BitConverter.ToInt32(bLength, 0);
-            bLength = new byte[iFileLenght];
-            ReadAll(zipStream, bLength, bLength.Length);
+            buffer = new byte[4];
+            ReadAll(zipStream, buffer, 4);
+            int iFileLenght = BitConverter.ToInt32(buffer, 0);
+            buffer = new byte[iFileLenght];
+            ReadAll(zipStream, buffer, buffer.Length);
             string sBaseDir = Path.GetFullPath(sDir).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
             string sFilePath = Path.GetFullPath(Path.Combine(sDir, sFileName));
             // Entries must stay inside the installation folder being created
@@ -1224,7 +1224,7 @@ namespace KCF600
             }
             using (FileStream outFile = new FileStream(sFilePath, FileMode.Create, FileAccess.Write, FileShare.None))
             {
-                outFile.Write(bLength, 0, iFileLenght);
+                outFile.Write(buffer, 0, iFileLenght);
             }
             return true;
         }
