@@ -50,8 +50,7 @@ namespace KCF600
         {
             //Center the form
             this.StartPosition = FormStartPosition.Manual;
-            Point loc = new Point(Screen.PrimaryScreen.Bounds.Width / 2 - this.Width / 2, Screen.PrimaryScreen.Bounds.Height / 2 - this.Height / 2);
-            this.Location = loc;
+            this.Location = new Point(Screen.PrimaryScreen.Bounds.Width / 2 - this.Width / 2, Screen.PrimaryScreen.Bounds.Height / 2 - this.Height / 2);
 
             cbUserType.SelectedIndex = 0;
 
