@@ -850,18 +850,18 @@ namespace KCF600
         private void miDisconnect_Click(object sender, EventArgs e)
         {
             userDisconnect = true;
-            bool transEver = false;
+            bool transmitPending = false;
             foreach (var config in Util.listKC600)
             {
                 if (config.transmitOccured == 1)
                 {
-                    transEver = true;
+                    transmitPending = true;
                     break;
                 }
             }
             // With nothing pending transmission, the app restarts at once. Otherwise Close runs
             // the FormClosing prompt, and FormClosing restarts when userDisconnect is set.
-            if (!transEver)
+            if (!transmitPending)
             {
                 Application.Restart();
                 return;
@@ -879,23 +879,23 @@ namespace KCF600
 
         private void miImport_Click(object sender, EventArgs e)
         {
-            OpenFileDialog ShowDialog = new OpenFileDialog
+            OpenFileDialog openFileDialog = new OpenFileDialog
             {
                 Filter = Properties.Resources.Main_XMLFile + " (*.xml)|*.xml",
                 FilterIndex = 1,
                 Multiselect = false
             };
 
-            if (ShowDialog.ShowDialog() == DialogResult.OK)
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
                     // A file inside the current workspace is refused, because the import copies
                     // the file into that same folder.
-                    if (!ShowDialog.FileName.Replace('\\', '/').Contains((Settings.Default.Workspaces_dir + Settings.Default.current_workspace).Replace('\\', '/')))
+                    if (!openFileDialog.FileName.Replace('\\', '/').Contains((Settings.Default.Workspaces_dir + Settings.Default.current_workspace).Replace('\\', '/')))
                     {
                         DataModels.objKC600_Config configRead = new DataModels.objKC600_Config();
-                        String msgErr = Util.ParseKC600Config(configRead, ShowDialog.FileName);
+                        String msgErr = Util.ParseKC600Config(configRead, openFileDialog.FileName);
                         if (msgErr == String.Empty)
                         {
                             int iRet;
@@ -904,17 +904,17 @@ namespace KCF600
                             configRead.transmitOccured = 1;
                             iRet = Util.listKC600.FindIndex(configKC600 => configKC600.instanceNb == configRead.instanceNb);
                             // Kc600 instance does not already exist in the list 
-                            if (iRet == -1)
+                            if (iRet == IDX_NOT_FOUND)
                             {
                                 // Check that name does not already exist
                                 iRet = 0;
                                 // The user is asked again until the name differs from every loaded
                                 // configuration. The tree is sorted by name, and name collisions
                                 // are kept out.
-                                while (iRet != -1)
+                                while (iRet != IDX_NOT_FOUND)
                                 {
                                     iRet = Util.listKC600.FindIndex(configKC600 => configKC600.name == configRead.name);
-                                    if (iRet != -1)
+                                    if (iRet != IDX_NOT_FOUND)
                                     {
                                         configRead.name = CustomInputMessageBox.ShowBox(Resources.Main_KC600NameExists, Resources.Main_KC600NameExistsTitle);
                                         // The copied file keeps the old name until the configuration is saved.
@@ -925,7 +925,7 @@ namespace KCF600
                                 // The workspace file is named from instanceNb, not from the
                                 // configuration name. Two configurations with the same instanceNb
                                 // would share one file.
-                                File.Copy(ShowDialog.FileName, Settings.Default.Workspaces_dir + Settings.Default.current_workspace + "\\KC600_" + configRead.instanceNb.ToString() + ".xml");
+                                File.Copy(openFileDialog.FileName, Settings.Default.Workspaces_dir + Settings.Default.current_workspace + "\\KC600_" + configRead.instanceNb.ToString() + ".xml");
                                 UpdateTreeView();
                             }
                             // Kc600 instance is already in the list
@@ -942,17 +942,17 @@ namespace KCF600
                                     Util.listKC600.RemoveAt(iRet);
                                     // Check that name does not already exist
                                     iRet = 0;
-                                    while (iRet != -1)
+                                    while (iRet != IDX_NOT_FOUND)
                                     {
                                         iRet = Util.listKC600.FindIndex(configKC600 => configKC600.name == configRead.name);
-                                        if (iRet != -1)
+                                        if (iRet != IDX_NOT_FOUND)
                                         {
                                             configRead.name = CustomInputMessageBox.ShowBox(Resources.Main_KC600NameExists, Resources.Main_KC600NameExistsTitle);
                                             configRead.changeOccured = true;
                                         }
                                     }
                                     Util.listKC600.Add(configRead);
-                                    File.Copy(ShowDialog.FileName, Settings.Default.Workspaces_dir + Settings.Default.current_workspace
+                                    File.Copy(openFileDialog.FileName, Settings.Default.Workspaces_dir + Settings.Default.current_workspace
                                         + "\\KC600_" + configRead.instanceNb.ToString() + ".xml");
                                     UpdateTreeView();
                                 }
@@ -989,18 +989,18 @@ namespace KCF600
                         Settings.Default.Workspaces_dir + Settings.Default.current_workspace + "\\KC600_" 
                         + Util.listKC600[tvMain.SelectedNode.Index].instanceNb.ToString() + ".xml");
 
-                    SaveFileDialog ShowDialog = new SaveFileDialog
+                    SaveFileDialog saveFileDialog = new SaveFileDialog
                     {
                         Filter = Properties.Resources.Main_XMLFile + " (*.xml)|*.xml",
                     };
 
-                    if (ShowDialog.ShowDialog() == DialogResult.OK)
+                    if (saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
                         // Exporting into the current workspace folder is refused.
-                        if (!ShowDialog.FileName.Replace('\\', '/').Contains((Settings.Default.Workspaces_dir + Settings.Default.current_workspace).Replace('\\', '/')))
+                        if (!saveFileDialog.FileName.Replace('\\', '/').Contains((Settings.Default.Workspaces_dir + Settings.Default.current_workspace).Replace('\\', '/')))
                         {
                             File.Copy(Settings.Default.Workspaces_dir + Settings.Default.current_workspace + "\\KC600_" 
-                            + Util.listKC600[tvMain.SelectedNode.Index].instanceNb.ToString() + ".xml", ShowDialog.FileName, true);
+                            + Util.listKC600[tvMain.SelectedNode.Index].instanceNb.ToString() + ".xml", saveFileDialog.FileName, true);
                         }
                         else
                         {
@@ -1087,7 +1087,7 @@ namespace KCF600
                 // Search the KC600 in the new tree
                 int result = Util.listKC600.FindIndex(configKC600 => configKC600.instanceNb == oldInstanceNb);
                 // KC600 exists
-                if (result != -1)
+                if (result != IDX_NOT_FOUND)
                 {
                     // Select the KC600 that was selected before update
                     SelectTreeIndex(result);
@@ -1184,8 +1184,8 @@ namespace KCF600
         /// </summary>
         private bool DecompressFile(string sDir, GZipStream zipStream)
         {
-            byte[] bLength = new byte[4];
-            int bytesRead = ReadAll(zipStream, bLength, 4);
+            byte[] buffer = new byte[4];
+            int bytesRead = ReadAll(zipStream, buffer, 4);
             if (bytesRead < 4)
             {
                 return false;
@@ -1193,21 +1193,21 @@ namespace KCF600
 
             // The character count and content length are read with BitConverter in the machine's
             // byte order, the same order CompressFile used to write them.
-            int iLength = BitConverter.ToInt32(bLength, 0);
-            bLength = new byte[2];
+            int iLength = BitConverter.ToInt32(buffer, 0);
+            buffer = new byte[2];
             StringBuilder sbName = new StringBuilder();
             for (int i = 0; i < iLength; i++)
             {
-                ReadAll(zipStream, bLength, 2);
-                char cCh = BitConverter.ToChar(bLength, 0);
+                ReadAll(zipStream, buffer, 2);
+                char cCh = BitConverter.ToChar(buffer, 0);
                 sbName.Append(cCh);
             }
             string sFileName = sbName.ToString();
-            bLength = new byte[4];
-            ReadAll(zipStream, bLength, 4);
-            int iFileLenght = BitConverter.ToInt32(bLength, 0);
-            bLength = new byte[iFileLenght];
-            ReadAll(zipStream, bLength, bLength.Length);
+            buffer = new byte[4];
+            ReadAll(zipStream, buffer, 4);
+            int iFileLenght = BitConverter.ToInt32(buffer, 0);
+            buffer = new byte[iFileLenght];
+            ReadAll(zipStream, buffer, buffer.Length);
             string sBaseDir = Path.GetFullPath(sDir).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar) + Path.DirectorySeparatorChar;
             string sFilePath = Path.GetFullPath(Path.Combine(sDir, sFileName));
             // Entries must stay inside the installation folder being created
@@ -1224,7 +1224,7 @@ namespace KCF600
             }
             using (FileStream outFile = new FileStream(sFilePath, FileMode.Create, FileAccess.Write, FileShare.None))
             {
-                outFile.Write(bLength, 0, iFileLenght);
+                outFile.Write(buffer, 0, iFileLenght);
             }
             return true;
         }
@@ -1301,7 +1301,7 @@ namespace KCF600
         private void miAddKC600_Click(object sender, EventArgs e)
         {
             // At most 128 controllers can exist in one installation.
-            if (Util.listKC600.Count < 128)
+            if (Util.listKC600.Count < Util.MAX_NUMBER_OF_KC600)
             {
                 new AddKC600(this) { StartPosition = FormStartPosition.CenterParent }.ShowDialog();
             }
@@ -1420,12 +1420,12 @@ namespace KCF600
                 {
                     DataModels.objGroup_Config newGroup = new DataModels.objGroup_Config();
 
-                    if (Util.listKC600[selectIndex].groupCfg.Count < 80)
+                    if (Util.listKC600[selectIndex].groupCfg.Count < Util.MAX_NUMBER_OF_GROUPS)
                     {
                         // The first unused ID from 99001 to 99127 is taken. Because fewer than 80
                         // groups exist at this point, at least one of the 127 candidates is always
                         // free.
-                        for (UInt32 idxGroup = 99001; idxGroup < 99128; idxGroup++)
+                        for (UInt32 idxGroup = Util.IDX_OF_FIRST_GROUP; idxGroup < 99128; idxGroup++)
                         {
                             // Take the first group ID that is not used yet
                             if (!Util.listKC600[selectIndex].groupCfg.Any(y => y.groupID_MainDigits == idxGroup))
@@ -1466,14 +1466,14 @@ namespace KCF600
 
                         UpdateGroupTreeView(selectIndex);
                         int i = Util.listKC600[selectIndex].groupCfg.FindIndex(group => group.groupID_MainDigits == newGroup.groupID_MainDigits);
-                        if (i != -1)
+                        if (i != IDX_NOT_FOUND)
                         {
                             tvMain.SelectedNode = tvMain.Nodes[selectIndex].Nodes[IDX_OF_GROUP_NODE].Nodes[i];
                         }
                     }
                     else
                     {
-                        MessageBox.Show(Properties.Resources.Main_MaxGroupReached + 80 + ")");
+                        MessageBox.Show(Properties.Resources.Main_MaxGroupReached + Util.MAX_NUMBER_OF_GROUPS + ")");
                     }
                 }
             }
@@ -1547,7 +1547,7 @@ namespace KCF600
 
                     if ((idKC600toCopyFrom >= 0) && (idxGroup >= 0))
                     {
-                        if (Util.listKC600[idKC600toCopyTo].groupCfg.Count < 80)
+                        if (Util.listKC600[idKC600toCopyTo].groupCfg.Count < Util.MAX_NUMBER_OF_GROUPS)
                         {
                             DataModels.objGroup_Config newGroup = Util.listKC600[idKC600toCopyFrom].groupCfg[idxGroup].Clone();
 
@@ -1559,7 +1559,7 @@ namespace KCF600
 
                             // The new ID is chosen against the target controller's groups, not the
                             // source's, because the copy lives in the target's list.
-                            for (UInt32 groupID = 99001; groupID < 99128; groupID++)
+                            for (UInt32 groupID = Util.IDX_OF_FIRST_GROUP; groupID < 99128; groupID++)
                             {
                                 // Take the first group ID that is not used yet
                                 if (!Util.listKC600[idKC600toCopyTo].groupCfg.Any(y => y.groupID_MainDigits == groupID))
@@ -1591,14 +1591,14 @@ namespace KCF600
                             Util.listKC600[idKC600toCopyTo].groupCfg = Util.listKC600[idKC600toCopyTo].groupCfg.OrderBy(x => x.name).ToList();
                             UpdateGroupTreeView(idKC600toCopyTo);
                             int iGroupNewKC600 = Util.listKC600[idKC600toCopyTo].groupCfg.FindIndex(group => group.groupID_MainDigits == newGroup.groupID_MainDigits);
-                            if (iGroupNewKC600 != -1)
+                            if (iGroupNewKC600 != IDX_NOT_FOUND)
                             {
                                 tvMain.SelectedNode = tvMain.Nodes[idKC600toCopyTo].Nodes[IDX_OF_GROUP_NODE].Nodes[iGroupNewKC600];
                             }
                         }
                         else
                         {
-                            MessageBox.Show(Properties.Resources.Main_MaxGroupReached + 80 + ")");
+                            MessageBox.Show(Properties.Resources.Main_MaxGroupReached + Util.MAX_NUMBER_OF_GROUPS + ")");
                         }
                     }
                 }
@@ -1620,11 +1620,11 @@ namespace KCF600
                 {
                     DataModels.objSchedule newSchedule = new DataModels.objSchedule();
 
-                    if (Util.listKC600[selectIndex].schedulesCfg.Count < 20)
+                    if (Util.listKC600[selectIndex].schedulesCfg.Count < Util.MAX_NUMBER_OF_SCHEDULES)
                     {
                         // The first unused schedule number from 1 to 20 is taken. For example,
                         // with 1 and 2 in use the new one is 3, named "SCHEDULE_03".
-                        for (UInt32 idxSched = 1; idxSched <= 20; idxSched++)
+                        for (UInt32 idxSched = 1; idxSched <= Util.MAX_NUMBER_OF_SCHEDULES; idxSched++)
                         {
                             // Take the first schedule number that is not used yet
                             if (!Util.listKC600[selectIndex].schedulesCfg.Any(y => y.instanceNb == idxSched))
@@ -1664,14 +1664,14 @@ namespace KCF600
                         UpdateScheduleTreeView(selectIndex);
 
                         int scheduleIdx = Util.listKC600[selectIndex].schedulesCfg.FindIndex(schedule => schedule.instanceNb == newSchedule.instanceNb);
-                        if (scheduleIdx != -1)
+                        if (scheduleIdx != IDX_NOT_FOUND)
                         {
                             tvMain.SelectedNode = tvMain.Nodes[selectIndex].Nodes[IDX_OF_SCHEDULE_NODE].Nodes[scheduleIdx];
                         }
                     }
                     else
                     {
-                        MessageBox.Show(Properties.Resources.Main_MaxSchedReached + 20 + ")");
+                        MessageBox.Show(Properties.Resources.Main_MaxSchedReached + Util.MAX_NUMBER_OF_SCHEDULES + ")");
                     }
 
                 }
