@@ -161,7 +161,7 @@ namespace KCF600
                 if (Util.listKC600[idxListKC600].changeOccured == false)
                 {
                     Util.listKC600[idxListKC600].changeOccured = true;
-                    Util.listKC600[idxListKC600].transmitOccured = 1;
+                    Util.listKC600[idxListKC600].transmitOccured = DataOperation.TransferByBACnet;
                     mainFormObj.UpdateKC600TreeDisplay();
                 }
                 groupObj.UpdateOutputList();

@@ -533,7 +533,7 @@ namespace KCF600
             if (!Util.listKC600[idxKC600].changeOccured)
             {
                 Util.listKC600[idxKC600].changeOccured = true;
-                Util.listKC600[idxKC600].transmitOccured = 1;//System
+                Util.listKC600[idxKC600].transmitOccured = DataOperation.TransferByBACnet;//System
                 this.mainFormObj.UpdateGroupTreeView(idxKC600);//add a * in the group name in the tree
             }
         }
