@@ -77,11 +77,11 @@ namespace KCF600
                 gbForeignDevices.Enabled            = false;
             }
             // Set max length des textbox
-            txtName.MaxLength = 64;
+            txtName.MaxLength = MAX_LENGTH_NAME;
             // MaxLength limits only typed input. Longer text assigned by Select_KC600 is still
             // shown in full.
-            txtDescr.MaxLength = 255;
-            txtPassword.MaxLength  = 20;
+            txtDescr.MaxLength = MAX_LENGTH_DESCR;
+            txtPassword.MaxLength  = MAX_LENGTH_PASSWORD;
             txtLocation.MaxLength = 255;
         }
         #endregion
@@ -166,7 +166,7 @@ namespace KCF600
                 uint                    newInstanceNb   = Convert.ToUInt32(txtInstanceNb.Text);
 
                 // Verification intervale valide
-                if (newInstanceNb > 4194303)
+                if (newInstanceNb > MAX_INSTANCE_NB)
                 {
                     // Values above 4194303 (2^22 - 1, the 22-bit range of a BACnet device
                     // instance) are reverted without a message. 4194303 itself is accepted.
