@@ -481,7 +481,7 @@ namespace KCF600
         {
             if (gvTvList.SelectedRows.Count > 0)
             {
-                if(CustomYesNoMessageBox.ShowBox(Properties.Resources.Exception_DeleteTV, Properties.Resources.Schedule_DeleteConfirm) == 1)
+                if(CustomYesNoMessageBox.ShowBox(Properties.Resources.Exception_DeleteTV, Properties.Resources.Schedule_DeleteConfirm) == (int)CustomYesNoMessageBox.BtnClick.Yes)
                 {
                     // The position is kept so the selection moves to the row that took its place,
                     // or to the new last row when the last one was removed.

@@ -176,10 +176,10 @@ namespace KCF600
                 else if (newInstanceNb != kc600.instanceNb)
                 {
                     // Message info
-                    int ries1 = CustomYesNoMessageBox.ShowBox(Properties.Resources.KC600_InstanceNbChange, Properties.Resources.KC600_ConfigSave);
+                    int answer = CustomYesNoMessageBox.ShowBox(Properties.Resources.KC600_InstanceNbChange, Properties.Resources.KC600_ConfigSave);
                     // Any result other than 1 from the dialog reverts the box and leaves the
                     // config untouched.
-                    if (ries1 == 1)
+                    if (answer == (int)CustomYesNoMessageBox.BtnClick.Yes)
                     {
                         int                         idx = -1;
                         // Verification si nouvelle instanceNb peu etre utilisée
