@@ -151,7 +151,7 @@ namespace KCF600
             {
                 // Instance numbers below 20001 are looked up in inputCfg, and 20001 and above in
                 // kamInputCfg.
-                if (inreq.bindedInput_InstNb < 20001)
+                if (inreq.bindedInput_InstNb < Util.IDX_OF_FIRST_KAM_INPUT)
                 {
                     //it's a physical input
                     int idxGlobalInputCfg = Util.listKC600[this.idxKC600].inputCfg.FindIndex(
@@ -253,7 +253,7 @@ namespace KCF600
             if (this.cbInputs.Items.Count > 0)
             {
                 // Priority 1 to 5 keeps the restart option off and locked.
-                bool isHighPrio = Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[cbInputs.SelectedIndex].priority <= 5;
+                bool isHighPrio = Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[cbInputs.SelectedIndex].priority <= Util.LOWEST_BYPASS_OPT_PRIOR;
 
                 if (isHighPrio)
                 {
@@ -302,7 +302,7 @@ namespace KCF600
             if (this.cbInputs.Items.Count > 0 && selectedIdx >= 0 && selectedIdx < this.cbInputs.Items.Count)
             {
                 bool hasRelinqWhenOff_On = Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[selectedIdx].applyRelinqWhenTurnedOff;
-                bool isHighPrio = Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[selectedIdx].priority <= 5;
+                bool isHighPrio = Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[selectedIdx].priority <= Util.LOWEST_BYPASS_OPT_PRIOR;
                 bool changeOccured = false;
 
                 //Behavior changes with priority level
@@ -371,7 +371,7 @@ namespace KCF600
         {
             if (this.cbSchedules.Items.Count > 0 && this.schedIdx >= 0 && this.schedIdx < Util.listKC600[this.idxKC600].schedulesCfg.Count)
             {
-                bool isHighPrio = Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].priority <= 5;
+                bool isHighPrio = Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].priority <= Util.LOWEST_BYPASS_OPT_PRIOR;
                 bool changeOccured = false;
 
                 //Behavior changes with priority level
@@ -454,7 +454,7 @@ namespace KCF600
                 // previous input's selection.
                 this.cbInPriority.SelectedIndex = Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[inputIdx].priority - 2;
             }
-            else if (Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[inputIdx].priority == 240)
+            else if (Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[inputIdx].priority == Util.HIGHEST_PRIORITY)
             {   //From LON Cabling : 255 => 15
                 this.cbInPriority.SelectedIndex = 15;
             }
@@ -613,7 +613,7 @@ namespace KCF600
             {
                 this.cbSchedPriority.SelectedIndex = Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].priority - 2;
             }
-            else if (Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].priority == 240)
+            else if (Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].priority == Util.HIGHEST_PRIORITY)
             {
                 this.cbSchedPriority.SelectedIndex = 15;
             }
@@ -957,7 +957,7 @@ namespace KCF600
                 // parsed as a byte, so items 0 to 14 must hold numeric text from 0 to 255.
                 if (cbInPriority.SelectedIndex == 15)
                 {
-                    kamValue = 240;
+                    kamValue = Util.HIGHEST_PRIORITY;
                 }
                 else
                 {
@@ -972,7 +972,7 @@ namespace KCF600
                     Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[inputIdx].priority = kamValue;
                     this.MarkChangeOccured(this.idxKC600);
 
-                    if (kamValue == 240)
+                    if (kamValue == Util.HIGHEST_PRIORITY)
                     {
                         // Unchecking fires chkRelinqWhenOff_CheckedChanged, which stores false,
                         // marks the change and reruns EnableOptionsForColInput. The priority is
@@ -1146,7 +1146,7 @@ namespace KCF600
                 // the priority itself.
                 if (this.cbSchedPriority.SelectedIndex == 15)
                 {
-                    kamValue = 240;
+                    kamValue = Util.HIGHEST_PRIORITY;
                 }
                 else
                 {
