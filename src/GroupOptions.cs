@@ -27,10 +27,9 @@ namespace KCF600
         public const byte COMBOX_IDX_OPT_ENABLE = 1;
         public const byte COMBOX_IDX_OPT_DISABLE = 2;
         /// <summary>
-        /// Maps combo index to stored value: index 0 → 2, 1 → 1, 2 → 0. Here the constants are used
-        /// only as the plain numbers 0, 1 and 2, not as combo positions.
+        /// Maps combo index to stored value: index 0 → 2, 1 → 1, 2 → 0.
         /// </summary>
-        private static byte[] optSetValCorrToIdx = new byte[] { COMBOX_IDX_OPT_DISABLE, COMBOX_IDX_OPT_ENABLE, COMBOX_IDX_OPT_KEEP };//conversion from combox index to kam value
+        private static byte[] optSetValCorrToIdx = new byte[] { OPT_SET_VAL_KEEP, OPT_SET_VAL_ENABLE, OPT_SET_VAL_DISABLE };//conversion from combox index to kam value
         /// <summary>
         /// Maps stored value back to combo index with the same values, so each table undoes the
         /// other: stored 0 → index 2 → stored 0. Edit both tables together. Stored option values
@@ -218,7 +217,7 @@ namespace KCF600
                 // Stores 0 directly, which is the value optSetValCorrToIdx gives for index 2. The
                 // combo's own handler skips while newInputSelected is set, so without this write a
                 // reset made while an input is loading would never reach the data.
-                Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[cbInputs.SelectedIndex].optionsApplFromBACnetReq[cfgSetGrpOnOffIdx, cfgOptionIdx] = COMBOX_IDX_OPT_KEEP;
+                Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[cbInputs.SelectedIndex].optionsApplFromBACnetReq[cfgSetGrpOnOffIdx, cfgOptionIdx] = OPT_SET_VAL_DISABLE;
 
                 val = true;
             }    
@@ -236,7 +235,7 @@ namespace KCF600
             if (comboxOpt.SelectedIndex != COMBOX_IDX_OPT_DISABLE)
             {
                 comboxOpt.SelectedIndex = COMBOX_IDX_OPT_DISABLE;//0 correspond to kam = 2 (disable)
-                Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].options[GroupOptions.CFG_SET_GRP_IDX_ON, cfgOptionIdx] = COMBOX_IDX_OPT_KEEP;
+                Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].options[GroupOptions.CFG_SET_GRP_IDX_ON, cfgOptionIdx] = OPT_SET_VAL_DISABLE;
 
                 val = true;
             }
