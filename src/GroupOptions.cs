@@ -943,14 +943,14 @@ namespace KCF600
                     inputIdx = cbInputs.SelectedIndex;
 
                 byte
-                    selectedItem, kamValue;
+                    storedPriority, kamValue;
 
                 //From LON Cabling Guide : conversion for index 0 to 14 : (index + 1)
                 //Desktop menu : {"1", "2", "3", "4", "5", "server", "programme", "manuelle", "4", "6", "7", "8", "9", "10", "11", "12", "13", "14", "15", "16", "faible" }
                 //Priority	:	1	2	3	4	5	6	7	10	11	12	13	14	15	16	255
                 //Index		:	0	1	2	3	4	5	6	7	8	9	10	11	12	13	14
 
-                selectedItem = Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[inputIdx].priority;
+                storedPriority = Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[inputIdx].priority;
 
                 // Index 15 stands for stored priority 240. Every other index stores its item text
                 // parsed as a byte, so items 0 to 14 must hold numeric text from 0 to 255.
@@ -964,7 +964,7 @@ namespace KCF600
                 }
 
 
-                if (selectedItem != kamValue)
+                if (storedPriority != kamValue)
                 {
                     // The new priority drives the relinquish lock below and the rerun of
                     // EnableOptionsForColInput.
@@ -1132,14 +1132,14 @@ namespace KCF600
             if (!this.newSchedSelected)    //needed to avoid marking cbInChannel as modified when a input is changed by user
             {
                 byte
-                    selectedItem, kamValue;
+                    storedPriority, kamValue;
 
                 //From LON Cabling Guide : conversion for index 0 to 14 : (index + 1)
                 //Desktop menu : {"1", "2", "3", "4", "5", "server", "standard", "manuelle", "4", "6", "7", "8", "9", "10", "11", "12", "13", "14", "15", "16", "faible" }
                 //Priority	:	1	2	3	4	5	6	7	10	11	12	13	14	15	16	255
                 //Index		:	0	1	2	3	4	5	6	7	8	9	10	11	12	13	14
 
-                selectedItem = Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].priority;
+                storedPriority = Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].priority;
 
                 // Same rule as for inputs: index 15 stores 240, and the other items are parsed as
                 // the priority itself.
@@ -1153,7 +1153,7 @@ namespace KCF600
                 }
 
 
-                if (selectedItem != kamValue)
+                if (storedPriority != kamValue)
                 {
                     Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].priority = kamValue;
                     this.MarkChangeOccured(this.idxKC600);
