@@ -95,7 +95,7 @@ namespace KCF600
                     {//I should compare the 2 bytes representing the years first, but this day is so far away that it should last way longer than normal.
                         // Year 2155 marks a yearly date. btnOk stores every-year entries with that
                         // year, so any other year is read back as a fixed date.
-                        if (_currentObj.calendarEntry.dt.Year == 2155)
+                        if (_currentObj.calendarEntry.dt.Year == EVERY_YEAR)
                         {
                             rbEveryDayOfMonth.Checked = true;
                             cbDaysOfMonths.SelectedIndex = _currentObj.calendarEntry.dt.Day - 1;
@@ -285,7 +285,7 @@ namespace KCF600
                 {    
                     _currentObj.caltype = 0;
                     _currentObj.calendarEntry.type = 0;
-                    _currentObj.calendarEntry.dt = new DateTime(2155, cbMonths1.SelectedIndex + 1, cbDaysOfMonths.SelectedIndex + 1); 
+                    _currentObj.calendarEntry.dt = new DateTime(EVERY_YEAR, cbMonths1.SelectedIndex + 1, cbDaysOfMonths.SelectedIndex + 1); 
                 }
                 else
                 {
@@ -442,7 +442,7 @@ namespace KCF600
         {
             // Returns true when the list already holds ten entries and nothing was added; false
             // means the entry was added.
-            if (_tvList.Count < 10) //check if max number of entries is reached
+            if (_tvList.Count < Util.MAX_NUMBER_OF_EVENTS_IN_A_DAY) //check if max number of entries is reached
             {
                 _tvList.Add(newTV);
                 FillTVList();

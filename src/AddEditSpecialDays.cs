@@ -119,7 +119,7 @@ namespace KCF600
                 b_newRow = true;
 
                 // Determine the new index to use.
-                for (uint idxSD = 1; idxSD <= 80; idxSD++)
+                for (uint idxSD = 1; idxSD <= Util.MAX_NUMBER_OF_CALENDARS; idxSD++)
                 {
                     if (!Util.listSpecialDates.Any(y => y.instanceNb == idxSD))
                     {
@@ -137,7 +137,7 @@ namespace KCF600
                     (cbMonths1.SelectedIndex != 1 || cbDaysOfMonths.SelectedIndex <= 27)) // SpecialDay for Feb 29 only valid if set as wnd
                 {
                     _currentcal.date.type = 0;
-                    _currentcal.date.dt = new DateTime(2155, cbMonths1.SelectedIndex + 1, cbDaysOfMonths.SelectedIndex + 1);
+                    _currentcal.date.dt = new DateTime(DataModels.EVERY_YEAR, cbMonths1.SelectedIndex + 1, cbDaysOfMonths.SelectedIndex + 1);
                 }
                 else
                 {
@@ -180,7 +180,7 @@ namespace KCF600
 
             // The special days file sits directly in the workspaces folder, not in the current
             // workspace.
-            Util.SaveSpecialDaysListToDisk(Properties.Settings.Default.Workspaces_dir + "\\SpecialDays.xml");
+            Util.SaveSpecialDaysListToDisk(Properties.Settings.Default.Workspaces_dir + Util.SPECIAL_DAYS_FILENAME);
 
             Close();
         }
