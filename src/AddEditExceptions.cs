@@ -386,7 +386,7 @@ namespace KCF600
                 DataGridViewRow dgvRow = gvTvList.Rows[rowIdx];
                 // valueModifier 1 shows only the options with ON or OFF, and 2 shows the plain
                 // value. Any other value adds "+" and the options text.
-                if (tv.valueModifier != 1)//value without command option
+                if (tv.valueModifier != TimeValue.VALUE_MODIFIER_ONLY_OPTIONS)//value without command option
                 {
                     switch (tv.value)
                     {
@@ -400,7 +400,7 @@ namespace KCF600
                             dgvRow.Cells[0].Value = KCF600.Properties.Resources.RELINQUISH;
                             break;
                     }
-                    if (tv.valueModifier != 2)
+                    if (tv.valueModifier != TimeValue.VALUE_MODIFIER_ONLY_WRITE)
                         dgvRow.Cells[0].Value += "+" + KCF600.Properties.Resources.OPTIONS;
                 }
                 else

@@ -81,10 +81,10 @@ namespace KCF600
 
                 switch (_selectedTv.valueModifier)
                 {
-                    case 1:
+                    case TimeValue.VALUE_MODIFIER_ONLY_OPTIONS:
                         chkOn.Checked = false;
                         break;
-                    case 2:
+                    case TimeValue.VALUE_MODIFIER_ONLY_WRITE:
                         chkOptionsOn.Checked = false;
                         break;
                 }
@@ -131,12 +131,12 @@ namespace KCF600
 
             switch (_selectedTv.valueModifier)
             {
-                case 1:
+                case TimeValue.VALUE_MODIFIER_ONLY_OPTIONS:
                     // Modifier 1 means options only, so both Off and Relinq are cleared.
                     chkOff.Checked =false;
                     chkRelinq.Checked = false;                    
                     break;
-                case 2:
+                case TimeValue.VALUE_MODIFIER_ONLY_WRITE:
                     chkOptionsOff.Checked = false;
                     break;
             }
@@ -192,9 +192,9 @@ namespace KCF600
                     // valueModifier is 2 when options are unchecked, 1 for options only, and 0
                     // when both are checked. The edit constructor reads the same codes.
                     if (chkOptionsOn.Checked == false)
-                        _selectedTv.valueModifier = 2;
+                        _selectedTv.valueModifier = TimeValue.VALUE_MODIFIER_ONLY_WRITE;
                     else if (chkOn.Checked == false)
-                        _selectedTv.valueModifier = 1;
+                        _selectedTv.valueModifier = TimeValue.VALUE_MODIFIER_ONLY_OPTIONS;
                     else
                         _selectedTv.valueModifier = 0;
 
@@ -235,9 +235,9 @@ namespace KCF600
                     // checked). It is 2 for Relinq.
                     _selectedTv.value = (chkOff.Checked || (!chkOff.Checked && !chkRelinq.Checked)) ? 0 : 2;
                     if (chkOptionsOff.Checked == false)
-                        _selectedTv.valueModifier = 2;
+                        _selectedTv.valueModifier = TimeValue.VALUE_MODIFIER_ONLY_WRITE;
                     else if (chkOff.Checked == false && chkRelinq.Checked == false)
-                        _selectedTv.valueModifier = 1;
+                        _selectedTv.valueModifier = TimeValue.VALUE_MODIFIER_ONLY_OPTIONS;
                     else
                         _selectedTv.valueModifier = 0;
 
