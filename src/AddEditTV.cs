@@ -18,7 +18,7 @@ namespace KCF600
 
     public partial class AddEditTV : Form
     {
-        ITimeValueOwner exceptionPage;
+        ITimeValueOwner tvOwner;
         TimeValue _selectedTv;
         /// <summary>
         /// The flag stays set for the whole handler. A checkbox changed inside the handler fires
@@ -27,11 +27,11 @@ namespace KCF600
         /// </summary>
         bool checkedChange;  // flag to not leave track of endless loop when setting checkboxes
 
-        public AddEditTV(ITimeValueOwner _exceptionPage)
+        public AddEditTV(ITimeValueOwner _tvOwner)
         {
             InitializeComponent();
 
-            exceptionPage = _exceptionPage;
+            tvOwner = _tvOwner;
 
             if (Settings.Default.clientName == "Braretix")                                        
                     this.Icon = Resources.BraretixLON;                             
@@ -60,8 +60,8 @@ namespace KCF600
         /// Edit mode locks the kind of entry and the other group; only the time or offset can
         /// change.
         /// </summary>
-        public AddEditTV(ITimeValueOwner _exceptionPage, TimeValue selectedTv)
-            : this(_exceptionPage)
+        public AddEditTV(ITimeValueOwner _tvOwner, TimeValue selectedTv)
+            : this(_tvOwner)
         {
             // btnAdd_Click relies on this Save text to update the given entry instead of creating
             // one.
@@ -220,7 +220,7 @@ namespace KCF600
 
                     // AddTv returning true means the list is full. The OFF entry is then not
                     // tried, and the dialog stays open.
-                    if (btnAdd.Text == Resources.Add && exceptionPage.AddTv(_selectedTv))
+                    if (btnAdd.Text == Resources.Add && tvOwner.AddTv(_selectedTv))
                     {
                         MessageBox.Show(Resources.MaximumReached);
                         return;
@@ -257,7 +257,7 @@ namespace KCF600
                         _selectedTv.offset = Convert.ToInt32(txtOffSet.Text) * ((btnOffSetPM.Text == "-") ? -1 : 1);
                     }
 
-                    if (btnAdd.Text == Resources.Add && exceptionPage.AddTv(_selectedTv))
+                    if (btnAdd.Text == Resources.Add && tvOwner.AddTv(_selectedTv))
                     {
                         MessageBox.Show(Resources.MaximumReached);
                     }
@@ -267,7 +267,7 @@ namespace KCF600
                 // stays open for more entries.
                 if (btnAdd.Text == Resources.Save)
                 {
-                    exceptionPage.FillTVList();
+                    tvOwner.FillTVList();
                     this.Close();
                 }
             }
