@@ -50,7 +50,6 @@ namespace KCF600
                 int idx = Util.listKC600[idxListKC600].groupCfg[idxListGroup].listOfKC600cfg.FindIndex(configKC600 => configKC600.bacnetDeviceID_KC600 == config.instanceNb);
                 if (idx == -1)
                 {
-                    int i2 = 0;
                     foreach (objOutput_Config oConfig in config.outputCfg)
                     {
                         int rowID = gvOutputs.Rows.Add();
@@ -64,7 +63,6 @@ namespace KCF600
                         // dialog is open.
                         row.Cells["colNoListKC600"].Value = rowIdx;
                         row.Cells["colNoOutput"].Value = oConfig.instanceNb;
-                        i2++;
                     }
                 }
                 else
