@@ -95,7 +95,7 @@ namespace KCF600
                     {//I should compare the 2 bytes representing the years first, but this day is so far away that it should last way longer than normal.
                         // Year 2155 marks a yearly date. btnOk stores every-year entries with that
                         // year, so any other year is read back as a fixed date.
-                        if (_currentObj.calendarEntry.dt.Year == 2155)
+                        if (_currentObj.calendarEntry.dt.Year == EVERY_YEAR)
                         {
                             rbEveryDayOfMonth.Checked = true;
                             cbDaysOfMonths.SelectedIndex = _currentObj.calendarEntry.dt.Day - 1;
@@ -285,7 +285,7 @@ namespace KCF600
                 {    
                     _currentObj.caltype = 0;
                     _currentObj.calendarEntry.type = 0;
-                    _currentObj.calendarEntry.dt = new DateTime(2155, cbMonths1.SelectedIndex + 1, cbDaysOfMonths.SelectedIndex + 1); 
+                    _currentObj.calendarEntry.dt = new DateTime(EVERY_YEAR, cbMonths1.SelectedIndex + 1, cbDaysOfMonths.SelectedIndex + 1); 
                 }
                 else
                 {
@@ -386,7 +386,7 @@ namespace KCF600
                 DataGridViewRow dgvRow = gvTvList.Rows[rowIdx];
                 // valueModifier 1 shows only the options with ON or OFF, and 2 shows the plain
                 // value. Any other value adds "+" and the options text.
-                if (tv.valueModifier != 1)//value without command option
+                if (tv.valueModifier != TimeValue.VALUE_MODIFIER_ONLY_OPTIONS)//value without command option
                 {
                     switch (tv.value)
                     {
@@ -400,7 +400,7 @@ namespace KCF600
                             dgvRow.Cells[0].Value = KCF600.Properties.Resources.RELINQUISH;
                             break;
                     }
-                    if (tv.valueModifier != 2)
+                    if (tv.valueModifier != TimeValue.VALUE_MODIFIER_ONLY_WRITE)
                         dgvRow.Cells[0].Value += "+" + KCF600.Properties.Resources.OPTIONS;
                 }
                 else
@@ -442,7 +442,7 @@ namespace KCF600
         {
             // Returns true when the list already holds ten entries and nothing was added; false
             // means the entry was added.
-            if (_tvList.Count < 10) //check if max number of entries is reached
+            if (_tvList.Count < Util.MAX_NUMBER_OF_EVENTS_IN_A_DAY) //check if max number of entries is reached
             {
                 _tvList.Add(newTV);
                 FillTVList();
@@ -481,7 +481,7 @@ namespace KCF600
         {
             if (gvTvList.SelectedRows.Count > 0)
             {
-                if(CustomYesNoMessageBox.ShowBox(Properties.Resources.Exception_DeleteTV, Properties.Resources.Schedule_DeleteConfirm) == 1)
+                if(CustomYesNoMessageBox.ShowBox(Properties.Resources.Exception_DeleteTV, Properties.Resources.Schedule_DeleteConfirm) == (int)CustomYesNoMessageBox.BtnClick.Yes)
                 {
                     // The position is kept so the selection moves to the row that took its place,
                     // or to the new last row when the last one was removed.

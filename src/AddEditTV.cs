@@ -18,7 +18,7 @@ namespace KCF600
 
     public partial class AddEditTV : Form
     {
-        ITimeValueOwner exceptionPage;
+        ITimeValueOwner tvOwner;
         TimeValue _selectedTv;
         /// <summary>
         /// The flag stays set for the whole handler. A checkbox changed inside the handler fires
@@ -27,11 +27,11 @@ namespace KCF600
         /// </summary>
         bool checkedChange;  // flag to not leave track of endless loop when setting checkboxes
 
-        public AddEditTV(ITimeValueOwner _exceptionPage)
+        public AddEditTV(ITimeValueOwner _tvOwner)
         {
             InitializeComponent();
 
-            exceptionPage = _exceptionPage;
+            tvOwner = _tvOwner;
 
             if (Settings.Default.clientName == "Braretix")                                        
                     this.Icon = Resources.BraretixLON;                             
@@ -60,8 +60,8 @@ namespace KCF600
         /// Edit mode locks the kind of entry and the other group; only the time or offset can
         /// change.
         /// </summary>
-        public AddEditTV(ITimeValueOwner _exceptionPage, TimeValue selectedTv)
-            : this(_exceptionPage)
+        public AddEditTV(ITimeValueOwner _tvOwner, TimeValue selectedTv)
+            : this(_tvOwner)
         {
             // btnAdd_Click relies on this Save text to update the given entry instead of creating
             // one.
@@ -81,10 +81,10 @@ namespace KCF600
 
                 switch (_selectedTv.valueModifier)
                 {
-                    case 1:
+                    case TimeValue.VALUE_MODIFIER_ONLY_OPTIONS:
                         chkOn.Checked = false;
                         break;
-                    case 2:
+                    case TimeValue.VALUE_MODIFIER_ONLY_WRITE:
                         chkOptionsOn.Checked = false;
                         break;
                 }
@@ -131,12 +131,12 @@ namespace KCF600
 
             switch (_selectedTv.valueModifier)
             {
-                case 1:
+                case TimeValue.VALUE_MODIFIER_ONLY_OPTIONS:
                     // Modifier 1 means options only, so both Off and Relinq are cleared.
                     chkOff.Checked =false;
                     chkRelinq.Checked = false;                    
                     break;
-                case 2:
+                case TimeValue.VALUE_MODIFIER_ONLY_WRITE:
                     chkOptionsOff.Checked = false;
                     break;
             }
@@ -192,9 +192,9 @@ namespace KCF600
                     // valueModifier is 2 when options are unchecked, 1 for options only, and 0
                     // when both are checked. The edit constructor reads the same codes.
                     if (chkOptionsOn.Checked == false)
-                        _selectedTv.valueModifier = 2;
+                        _selectedTv.valueModifier = TimeValue.VALUE_MODIFIER_ONLY_WRITE;
                     else if (chkOn.Checked == false)
-                        _selectedTv.valueModifier = 1;
+                        _selectedTv.valueModifier = TimeValue.VALUE_MODIFIER_ONLY_OPTIONS;
                     else
                         _selectedTv.valueModifier = 0;
 
@@ -220,7 +220,7 @@ namespace KCF600
 
                     // AddTv returning true means the list is full. The OFF entry is then not
                     // tried, and the dialog stays open.
-                    if (btnAdd.Text == Resources.Add && exceptionPage.AddTv(_selectedTv))
+                    if (btnAdd.Text == Resources.Add && tvOwner.AddTv(_selectedTv))
                     {
                         MessageBox.Show(Resources.MaximumReached);
                         return;
@@ -235,9 +235,9 @@ namespace KCF600
                     // checked). It is 2 for Relinq.
                     _selectedTv.value = (chkOff.Checked || (!chkOff.Checked && !chkRelinq.Checked)) ? 0 : 2;
                     if (chkOptionsOff.Checked == false)
-                        _selectedTv.valueModifier = 2;
+                        _selectedTv.valueModifier = TimeValue.VALUE_MODIFIER_ONLY_WRITE;
                     else if (chkOff.Checked == false && chkRelinq.Checked == false)
-                        _selectedTv.valueModifier = 1;
+                        _selectedTv.valueModifier = TimeValue.VALUE_MODIFIER_ONLY_OPTIONS;
                     else
                         _selectedTv.valueModifier = 0;
 
@@ -257,7 +257,7 @@ namespace KCF600
                         _selectedTv.offset = Convert.ToInt32(txtOffSet.Text) * ((btnOffSetPM.Text == "-") ? -1 : 1);
                     }
 
-                    if (btnAdd.Text == Resources.Add && exceptionPage.AddTv(_selectedTv))
+                    if (btnAdd.Text == Resources.Add && tvOwner.AddTv(_selectedTv))
                     {
                         MessageBox.Show(Resources.MaximumReached);
                     }
@@ -267,7 +267,7 @@ namespace KCF600
                 // stays open for more entries.
                 if (btnAdd.Text == Resources.Save)
                 {
-                    exceptionPage.FillTVList();
+                    tvOwner.FillTVList();
                     this.Close();
                 }
             }

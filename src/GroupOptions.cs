@@ -27,10 +27,9 @@ namespace KCF600
         public const byte COMBOX_IDX_OPT_ENABLE = 1;
         public const byte COMBOX_IDX_OPT_DISABLE = 2;
         /// <summary>
-        /// Maps combo index to stored value: index 0 → 2, 1 → 1, 2 → 0. Here the constants are used
-        /// only as the plain numbers 0, 1 and 2, not as combo positions.
+        /// Maps combo index to stored value: index 0 → 2, 1 → 1, 2 → 0.
         /// </summary>
-        private static byte[] optSetValCorrToIdx = new byte[] { COMBOX_IDX_OPT_DISABLE, COMBOX_IDX_OPT_ENABLE, COMBOX_IDX_OPT_KEEP };//conversion from combox index to kam value
+        private static byte[] optSetValCorrToIdx = new byte[] { OPT_SET_VAL_KEEP, OPT_SET_VAL_ENABLE, OPT_SET_VAL_DISABLE };//conversion from combox index to kam value
         /// <summary>
         /// Maps stored value back to combo index with the same values, so each table undoes the
         /// other: stored 0 → index 2 → stored 0. Edit both tables together. Stored option values
@@ -151,7 +150,7 @@ namespace KCF600
             {
                 // Instance numbers below 20001 are looked up in inputCfg, and 20001 and above in
                 // kamInputCfg.
-                if (inreq.bindedInput_InstNb < 20001)
+                if (inreq.bindedInput_InstNb < Util.IDX_OF_FIRST_KAM_INPUT)
                 {
                     //it's a physical input
                     int idxGlobalInputCfg = Util.listKC600[this.idxKC600].inputCfg.FindIndex(
@@ -218,7 +217,7 @@ namespace KCF600
                 // Stores 0 directly, which is the value optSetValCorrToIdx gives for index 2. The
                 // combo's own handler skips while newInputSelected is set, so without this write a
                 // reset made while an input is loading would never reach the data.
-                Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[cbInputs.SelectedIndex].optionsApplFromBACnetReq[cfgSetGrpOnOffIdx, cfgOptionIdx] = COMBOX_IDX_OPT_KEEP;
+                Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[cbInputs.SelectedIndex].optionsApplFromBACnetReq[cfgSetGrpOnOffIdx, cfgOptionIdx] = OPT_SET_VAL_DISABLE;
 
                 val = true;
             }    
@@ -236,7 +235,7 @@ namespace KCF600
             if (comboxOpt.SelectedIndex != COMBOX_IDX_OPT_DISABLE)
             {
                 comboxOpt.SelectedIndex = COMBOX_IDX_OPT_DISABLE;//0 correspond to kam = 2 (disable)
-                Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].options[GroupOptions.CFG_SET_GRP_IDX_ON, cfgOptionIdx] = COMBOX_IDX_OPT_KEEP;
+                Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].options[GroupOptions.CFG_SET_GRP_IDX_ON, cfgOptionIdx] = OPT_SET_VAL_DISABLE;
 
                 val = true;
             }
@@ -253,7 +252,7 @@ namespace KCF600
             if (this.cbInputs.Items.Count > 0)
             {
                 // Priority 1 to 5 keeps the restart option off and locked.
-                bool isHighPrio = Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[cbInputs.SelectedIndex].priority <= 5;
+                bool isHighPrio = Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[cbInputs.SelectedIndex].priority <= Util.LOWEST_BYPASS_OPT_PRIOR;
 
                 if (isHighPrio)
                 {
@@ -302,7 +301,7 @@ namespace KCF600
             if (this.cbInputs.Items.Count > 0 && selectedIdx >= 0 && selectedIdx < this.cbInputs.Items.Count)
             {
                 bool hasRelinqWhenOff_On = Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[selectedIdx].applyRelinqWhenTurnedOff;
-                bool isHighPrio = Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[selectedIdx].priority <= 5;
+                bool isHighPrio = Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[selectedIdx].priority <= Util.LOWEST_BYPASS_OPT_PRIOR;
                 bool changeOccured = false;
 
                 //Behavior changes with priority level
@@ -371,7 +370,7 @@ namespace KCF600
         {
             if (this.cbSchedules.Items.Count > 0 && this.schedIdx >= 0 && this.schedIdx < Util.listKC600[this.idxKC600].schedulesCfg.Count)
             {
-                bool isHighPrio = Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].priority <= 5;
+                bool isHighPrio = Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].priority <= Util.LOWEST_BYPASS_OPT_PRIOR;
                 bool changeOccured = false;
 
                 //Behavior changes with priority level
@@ -454,7 +453,7 @@ namespace KCF600
                 // previous input's selection.
                 this.cbInPriority.SelectedIndex = Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[inputIdx].priority - 2;
             }
-            else if (Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[inputIdx].priority == 240)
+            else if (Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[inputIdx].priority == Util.HIGHEST_PRIORITY)
             {   //From LON Cabling : 255 => 15
                 this.cbInPriority.SelectedIndex = 15;
             }
@@ -533,7 +532,7 @@ namespace KCF600
             if (!Util.listKC600[idxKC600].changeOccured)
             {
                 Util.listKC600[idxKC600].changeOccured = true;
-                Util.listKC600[idxKC600].transmitOccured = 1;//System
+                Util.listKC600[idxKC600].transmitOccured = DataOperation.TransferByBACnet;//System
                 this.mainFormObj.UpdateGroupTreeView(idxKC600);//add a * in the group name in the tree
             }
         }
@@ -613,7 +612,7 @@ namespace KCF600
             {
                 this.cbSchedPriority.SelectedIndex = Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].priority - 2;
             }
-            else if (Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].priority == 240)
+            else if (Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].priority == Util.HIGHEST_PRIORITY)
             {
                 this.cbSchedPriority.SelectedIndex = 15;
             }
@@ -944,20 +943,20 @@ namespace KCF600
                     inputIdx = cbInputs.SelectedIndex;
 
                 byte
-                    selectedItem, kamValue;
+                    storedPriority, kamValue;
 
                 //From LON Cabling Guide : conversion for index 0 to 14 : (index + 1)
                 //Desktop menu : {"1", "2", "3", "4", "5", "server", "programme", "manuelle", "4", "6", "7", "8", "9", "10", "11", "12", "13", "14", "15", "16", "faible" }
                 //Priority	:	1	2	3	4	5	6	7	10	11	12	13	14	15	16	255
                 //Index		:	0	1	2	3	4	5	6	7	8	9	10	11	12	13	14
 
-                selectedItem = Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[inputIdx].priority;
+                storedPriority = Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[inputIdx].priority;
 
                 // Index 15 stands for stored priority 240. Every other index stores its item text
                 // parsed as a byte, so items 0 to 14 must hold numeric text from 0 to 255.
                 if (cbInPriority.SelectedIndex == 15)
                 {
-                    kamValue = 240;
+                    kamValue = Util.HIGHEST_PRIORITY;
                 }
                 else
                 {
@@ -965,14 +964,14 @@ namespace KCF600
                 }
 
 
-                if (selectedItem != kamValue)
+                if (storedPriority != kamValue)
                 {
                     // The new priority drives the relinquish lock below and the rerun of
                     // EnableOptionsForColInput.
                     Util.listKC600[this.idxKC600].groupCfg[this.idxGroup].inputsReqs[inputIdx].priority = kamValue;
                     this.MarkChangeOccured(this.idxKC600);
 
-                    if (kamValue == 240)
+                    if (kamValue == Util.HIGHEST_PRIORITY)
                     {
                         // Unchecking fires chkRelinqWhenOff_CheckedChanged, which stores false,
                         // marks the change and reruns EnableOptionsForColInput. The priority is
@@ -1133,20 +1132,20 @@ namespace KCF600
             if (!this.newSchedSelected)    //needed to avoid marking cbInChannel as modified when a input is changed by user
             {
                 byte
-                    selectedItem, kamValue;
+                    storedPriority, kamValue;
 
                 //From LON Cabling Guide : conversion for index 0 to 14 : (index + 1)
                 //Desktop menu : {"1", "2", "3", "4", "5", "server", "standard", "manuelle", "4", "6", "7", "8", "9", "10", "11", "12", "13", "14", "15", "16", "faible" }
                 //Priority	:	1	2	3	4	5	6	7	10	11	12	13	14	15	16	255
                 //Index		:	0	1	2	3	4	5	6	7	8	9	10	11	12	13	14
 
-                selectedItem = Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].priority;
+                storedPriority = Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].priority;
 
                 // Same rule as for inputs: index 15 stores 240, and the other items are parsed as
                 // the priority itself.
                 if (this.cbSchedPriority.SelectedIndex == 15)
                 {
-                    kamValue = 240;
+                    kamValue = Util.HIGHEST_PRIORITY;
                 }
                 else
                 {
@@ -1154,7 +1153,7 @@ namespace KCF600
                 }
 
 
-                if (selectedItem != kamValue)
+                if (storedPriority != kamValue)
                 {
                     Util.listKC600[this.idxKC600].schedulesCfg[this.schedIdx].priority = kamValue;
                     this.MarkChangeOccured(this.idxKC600);
