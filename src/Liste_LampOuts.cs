@@ -307,7 +307,7 @@ namespace KCF600
                 cmd.Add(Convert.ToByte(bacnetId - 30001 + 1));
                 cmd.Add(Convert.ToByte(' '));
                 // Convert value
-                cmd.Add(Convert.ToByte(Convert.ToByte(value * 2)));
+                cmd.Add(Convert.ToByte(value * 2));
 
                 if (!TCPFunctions.SocketByteSend(client, cmd.ToArray()))
                 {
