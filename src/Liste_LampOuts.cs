@@ -304,7 +304,7 @@ namespace KCF600
                 // Instance numbers map to one-based channels: 30001 gives 1, 30005 gives 5. The
                 // level goes in half-percent steps: 37.5 gives 75, 100 gives 200. Outside 0–255
                 // Convert.ToByte throws, and the catch reports a communication exception.
-                cmd.Add(Convert.ToByte(bacnetId - 30001 + 1));
+                cmd.Add(Convert.ToByte(bacnetId - Util.IDX_OF_FIRST_LAMP_OUT + 1));
                 cmd.Add(Convert.ToByte(' '));
                 // Convert value
                 cmd.Add(Convert.ToByte(value * 2));

@@ -186,7 +186,7 @@ namespace KCF600
                 command_byte.Add(Convert.ToByte('b'));
                 command_byte.Add(Convert.ToByte('o'));
                 command_byte.Add(Convert.ToByte(' '));
-                command_byte.Add(Convert.ToByte(bacnetId - 32001 + 1));
+                command_byte.Add(Convert.ToByte(bacnetId - Util.IDX_OF_FIRST_SETPOINT + 1));
                 command_byte.Add(Convert.ToByte(' '));
                 command_byte.Add(Convert.ToByte(setpoint >> 8));
                 command_byte.Add(Convert.ToByte(setpoint & 0X00FF));
