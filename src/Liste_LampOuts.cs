@@ -187,7 +187,7 @@ namespace KCF600
                     // taken. None matches nothing and leaves the 0x3FFFFF value.
                     int j = kc600.outputCfg.FindIndex(output => output.name.Equals(gvLampOuts[3, e.RowIndex].Value));
 
-                    uint nbOutput = 0x3FFFFF;
+                    uint nbOutput = Util.RELAYINSTANCE_NONE;
 
                     if (j > -1)
                     {

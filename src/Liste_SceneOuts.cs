@@ -135,7 +135,7 @@ namespace KCF600
           int index = kc600.sceneOutsCfg.FindIndex(scene => scene.instanceNb == Convert.ToUInt32(gvSceneOuts[0, e.RowIndex].Value));
           int indexIn = kc600.inputCfg.FindIndex(input => input.name.Equals(gvSceneOuts[3, e.RowIndex].Value));
           // This value is stored when the selection matches no input name, such as "None".
-          uint val = 0x3fffff;
+          uint val = Util.RELAYINSTANCE_NONE;
           if (indexIn > -1)
             val = kc600.inputCfg[indexIn].instanceNb;
           if (kc600.sceneOutsCfg[index].occupancySensor != val)
