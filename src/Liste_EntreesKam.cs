@@ -85,7 +85,7 @@ namespace KCF600
             if (e.ColumnIndex == 1)
             {
                 // Get the index of the input using ID
-                i = Util.listKC600[(int)idxKC600List].kamInputCfg.FindIndex(kamInput => (kamInput.instanceNb == System.Convert.ToInt32(gvKamInputs[0, e.RowIndex].Value)));
+                i = Util.listKC600[idxKC600List].kamInputCfg.FindIndex(kamInput => (kamInput.instanceNb == System.Convert.ToInt32(gvKamInputs[0, e.RowIndex].Value)));
 
                 // If the input is found
                 if (i != -1)
@@ -94,12 +94,12 @@ namespace KCF600
                     if ((gvKamInputs[1, e.RowIndex].Value == null) || (gvKamInputs[1, e.RowIndex].Value.ToString() == String.Empty))
                     {
                         // Restore previous value
-                        gvKamInputs[1, e.RowIndex].Value = Util.listKC600[(int)idxKC600List].kamInputCfg[i].name;
+                        gvKamInputs[1, e.RowIndex].Value = Util.listKC600[idxKC600List].kamInputCfg[i].name;
                     }
                     else
                     {
                         // Name changed ?
-                        if (Util.listKC600[(int)idxKC600List].kamInputCfg[i].name != gvKamInputs[1, e.RowIndex].Value.ToString())
+                        if (Util.listKC600[idxKC600List].kamInputCfg[i].name != gvKamInputs[1, e.RowIndex].Value.ToString())
                         {
                             // Check if name already used by another object
                             if (Util.listKC600[this.idxKC600List].IsNameUsedByAnotherBacnetObj(gvKamInputs[1, e.RowIndex].Value.ToString()))
@@ -108,15 +108,15 @@ namespace KCF600
                                 MessageBox.Show(Properties.Resources.NameAlreadyUsedByObj);
 
                                 // Restore previous value
-                                gvKamInputs[1, e.RowIndex].Value = Util.listKC600[(int)idxKC600List].kamInputCfg[i].name;
+                                gvKamInputs[1, e.RowIndex].Value = Util.listKC600[idxKC600List].kamInputCfg[i].name;
                             }
                             else     // OK
                             {
                                 // Save the new name in the KC600 object
-                                Util.listKC600[(int)idxKC600List].kamInputCfg[i].name = gvKamInputs[1, e.RowIndex].Value.ToString();
+                                Util.listKC600[idxKC600List].kamInputCfg[i].name = gvKamInputs[1, e.RowIndex].Value.ToString();
 
                                 // User defined name
-                                Util.listKC600[(int)idxKC600List].kamInputCfg[i].useDefName = false;
+                                Util.listKC600[idxKC600List].kamInputCfg[i].useDefName = false;
 
                                 // Update the KC600 tree display
                                 if (!Util.listKC600[this.idxKC600List].changeOccured)
@@ -136,7 +136,7 @@ namespace KCF600
             else if (e.ColumnIndex == 2)     // ************** INPUT DESCRIPTION ****************
             {
                 // Get the index of the input using ID
-                i = Util.listKC600[(int)idxKC600List].kamInputCfg.FindIndex(kamInput => (kamInput.instanceNb == System.Convert.ToInt32(gvKamInputs[0, e.RowIndex].Value)));
+                i = Util.listKC600[idxKC600List].kamInputCfg.FindIndex(kamInput => (kamInput.instanceNb == System.Convert.ToInt32(gvKamInputs[0, e.RowIndex].Value)));
 
                 // If the input is found
                 if (i != -1)
@@ -154,13 +154,13 @@ namespace KCF600
                     }
 
                     // Check if the description is change
-                    if (Util.listKC600[(int)idxKC600List].kamInputCfg[i].description != sValue)
+                    if (Util.listKC600[idxKC600List].kamInputCfg[i].description != sValue)
                     {
                         // Save the new description
-                        Util.listKC600[(int)idxKC600List].kamInputCfg[i].description = sValue;
+                        Util.listKC600[idxKC600List].kamInputCfg[i].description = sValue;
 
                         // User defined description
-                        Util.listKC600[(int)idxKC600List].kamInputCfg[i].useDefDescr = false;
+                        Util.listKC600[idxKC600List].kamInputCfg[i].useDefDescr = false;
 
                         // Update the KC600 tree display
                         if (!Util.listKC600[this.idxKC600List].changeOccured)
@@ -249,7 +249,7 @@ namespace KCF600
                     int inputCfgRx = strToSend.Length;
 
                     // Get number of KAM inputs in the configuration
-                    int inputNb = Util.listKC600[(int)idxKC600List].kamInputCfg.Count;
+                    int inputNb = Util.listKC600[idxKC600List].kamInputCfg.Count;
 
                     // A one-character reply of '2' means the KAM inputs are not instantiated, so
                     // it counts as zero inputs. With exactly one input configured, that reply
@@ -272,7 +272,7 @@ namespace KCF600
                         // index walks the reply one character per input, in configuration order.
                         // For example, with three inputs and the reply "012", the first input is
                         // Off, the second On and the third Error.
-                        foreach (DataModels.objKamInput_Config kamInput in Util.listKC600[(int)idxKC600List].kamInputCfg)
+                        foreach (DataModels.objKamInput_Config kamInput in Util.listKC600[idxKC600List].kamInputCfg)
                         {
                             // Find bacnet object number
                             objNb = kamInput.instanceNb;
