@@ -69,7 +69,7 @@ namespace KCF600
         /// </summary>
         private void gvInputs_CellValidated(object sender, DataGridViewCellEventArgs e)
         {
-            int idxListLine, idxListInputs;
+            int idxListInputs;
             string tempString;
 
             if (e.ColumnIndex == 1)     // this is the name (can be modified)
