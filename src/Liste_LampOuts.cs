@@ -79,13 +79,13 @@ namespace KCF600
                 // Each row gets its own item list: None first, then every relay output name in
                 // configuration order. None stays selected when no relay instance matches; if
                 // several match, the last one wins.
-                DataGridViewComboBoxCell dHostConn = ligne.Cells[3] as DataGridViewComboBoxCell;
-                dHostConn.Items.Add(Resources.None);
+                DataGridViewComboBoxCell relayOutCell = ligne.Cells[3] as DataGridViewComboBoxCell;
+                relayOutCell.Items.Add(Resources.None);
                 ligne.Cells[3].Value = Resources.None;
 
                 foreach (objOutput_Config output in kc600.outputCfg)
                 {
-                    dHostConn.Items.Add(output.name);
+                    relayOutCell.Items.Add(output.name);
                     if (output.instanceNb == lampOutput.relayInstanceNb)
                     {
                         ligne.Cells[3].Value = output.name;
