@@ -36,24 +36,24 @@ namespace KCF600
       kc600 = Util.listKC600[noList];
       gvSceneOuts.Rows.Clear();
 
-      foreach (DataModels.SceneOutput tmp in kc600.sceneOutsCfg)
+      foreach (DataModels.SceneOutput sceneOut in kc600.sceneOutsCfg)
       {
         int row = gvSceneOuts.Rows.Add();
         DataGridViewRow r = gvSceneOuts.Rows[row];
-        r.Cells[0].Value = tmp.instanceNb;
-        r.Cells[1].Value = tmp.name;
-        r.Cells[2].Value = tmp.description;
+        r.Cells[0].Value = sceneOut.instanceNb;
+        r.Cells[1].Value = sceneOut.name;
+        r.Cells[2].Value = sceneOut.description;
         DataGridViewComboBoxCell cb = r.Cells[3] as DataGridViewComboBoxCell;
         // "None" is always the first item and stays selected when no input's instance number
         // matches.
         cb.Items.Add(Properties.Resources.None);
         r.Cells[3].Value = Properties.Resources.None;
-        foreach (DataModels.objInput_Config tmp2 in Util.listKC600[noList].inputCfg)
+        foreach (DataModels.objInput_Config input in Util.listKC600[noList].inputCfg)
         {
-          cb.Items.Add(tmp2.name);
-          if (tmp2.instanceNb == tmp.occupancySensor)
+          cb.Items.Add(input.name);
+          if (input.instanceNb == sceneOut.occupancySensor)
           {
-            r.Cells[3].Value =tmp2.name;
+            r.Cells[3].Value =input.name;
           }
         }
         r.Cells[4].Value = "---";
