@@ -200,13 +200,13 @@ namespace KCF600
             //send command to read output state
             bacnetID = (modbusID * 100) + 1;
             // The card number is padded to two digits: card 3 sends "read ou 03".
-            string s1 = "read ou ";
+            string msg = "read ou ";
             if (modbusID < 10)
             {
-                s1 = s1 + "0";
+                msg = msg + "0";
             }
-            s1 = s1 + modbusID;
-            if (TCPFunctions.SocketSend(s, s1) == false)
+            msg = msg + modbusID;
+            if (TCPFunctions.SocketSend(s, msg) == false)
             {
                 s.Disconnect(false);
                 return false;
@@ -214,12 +214,12 @@ namespace KCF600
 
             //recieve result
             System.Threading.Thread.Sleep(500);
-            s1 = TCPFunctions.SocketReceive(s);
+            msg = TCPFunctions.SocketReceive(s);
             // A reply under 16 characters is ignored, which leaves outputFound false and raises
             // the warning below.
-            if (s1.Length >= 16)
+            if (msg.Length >= 16)
             {
-                for (int pos = 0; pos < s1.Length; pos++, bacnetID++)
+                for (int pos = 0; pos < msg.Length; pos++, bacnetID++)
                 {
                     rowIndex = 0;
                     outputFound = false;
@@ -238,13 +238,13 @@ namespace KCF600
                     {
                         break;
                     }
-                    if (s1[pos] == '0')
+                    if (msg[pos] == '0')
                     {
                         gvOutputs.Rows[rowIndex].Cells[3].Value = Resources.State_Off;
                         gvOutputs.Rows[rowIndex].Cells[3].Style.BackColor = Color.DeepSkyBlue;
                         continue;
                     }
-                    if (s1[pos] == '1')
+                    if (msg[pos] == '1')
                     {
                         gvOutputs.Rows[rowIndex].Cells[3].Value = Resources.State_On;
                         gvOutputs.Rows[rowIndex].Cells[3].Style.BackColor = Color.Yellow;
