@@ -79,13 +79,13 @@ namespace KCF600
                 // Each row gets its own item list: None first, then every relay output name in
                 // configuration order. None stays selected when no relay instance matches; if
                 // several match, the last one wins.
-                DataGridViewComboBoxCell dHostConn = ligne.Cells[3] as DataGridViewComboBoxCell;
-                dHostConn.Items.Add(Resources.None);
+                DataGridViewComboBoxCell relayOutCell = ligne.Cells[3] as DataGridViewComboBoxCell;
+                relayOutCell.Items.Add(Resources.None);
                 ligne.Cells[3].Value = Resources.None;
 
                 foreach (objOutput_Config output in kc600.outputCfg)
                 {
-                    dHostConn.Items.Add(output.name);
+                    relayOutCell.Items.Add(output.name);
                     if (output.instanceNb == lampOutput.relayInstanceNb)
                     {
                         ligne.Cells[3].Value = output.name;
@@ -187,7 +187,7 @@ namespace KCF600
                     // taken. None matches nothing and leaves the 0x3FFFFF value.
                     int j = kc600.outputCfg.FindIndex(output => output.name.Equals(gvLampOuts[3, e.RowIndex].Value));
 
-                    uint nbOutput = 0x3FFFFF;
+                    uint nbOutput = Util.RELAYINSTANCE_NONE;
 
                     if (j > -1)
                     {
@@ -304,10 +304,10 @@ namespace KCF600
                 // Instance numbers map to one-based channels: 30001 gives 1, 30005 gives 5. The
                 // level goes in half-percent steps: 37.5 gives 75, 100 gives 200. Outside 0–255
                 // Convert.ToByte throws, and the catch reports a communication exception.
-                cmd.Add(Convert.ToByte(bacnetId - 30001 + 1));
+                cmd.Add(Convert.ToByte(bacnetId - Util.IDX_OF_FIRST_LAMP_OUT + 1));
                 cmd.Add(Convert.ToByte(' '));
                 // Convert value
-                cmd.Add(Convert.ToByte(Convert.ToByte(value * 2)));
+                cmd.Add(Convert.ToByte(value * 2));
 
                 if (!TCPFunctions.SocketByteSend(client, cmd.ToArray()))
                 {
