@@ -111,7 +111,7 @@ namespace KCF600
             this.Controls.Add(this.btnUpdateKC600);
             this.MaximizeBox = false;
             this.Name = "UpdateSoft";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TransmitKC600_FormClosing);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.UpdateSoft_FormClosing);
             this.Load += new System.EventHandler(this.UpdateSoft_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gvKC600List)).EndInit();
             this.menuSelect.ResumeLayout(false);

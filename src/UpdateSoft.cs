@@ -441,7 +441,7 @@ namespace KCF600
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void TransmitKC600_FormClosing(object sender, FormClosingEventArgs e)
+        private void UpdateSoft_FormClosing(object sender, FormClosingEventArgs e)
         {
             Go = false;
             mainFormObj.BringToFront();
