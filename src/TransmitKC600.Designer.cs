@@ -49,15 +49,15 @@ namespace KCF600
 
         private void FillKC600List()
         {
-            int noInstance = 0;
+            int noListKC600 = 0;
 
             data = new List<KC600GridViewData>();
 
             foreach (DataModels.objKC600_Config kc600 in Util.listKC600)
             {
-                KC600GridViewData line = new KC600GridViewData(false, noInstance, kc600.name, "--");
+                KC600GridViewData line = new KC600GridViewData(false, noListKC600, kc600.name, "--");
                 data.Add(line);
-                noInstance++;
+                noListKC600++;
             }
 
             // préparer les données du dataGridView
