@@ -159,11 +159,11 @@ namespace KCF600
         private void FillKC600List()
         {
             data = new List<KC600GridViewData>();
-            foreach (DataModels.objKC600_Config i in Util.listKC600)
+            foreach (DataModels.objKC600_Config kc600 in Util.listKC600)
             {
                 // Hidden column 1 holds the controller's instanceNb, by which later steps find it in
                 // Util.listKC600: its position there changes when an update re-sorts the list.
-                KC600GridViewData newData = new KC600GridViewData(false, (int)i.instanceNb, i.name, "--");
+                KC600GridViewData newData = new KC600GridViewData(false, (int)kc600.instanceNb, kc600.name, "--");
                 data.Add(newData);
             }
             // Columns 0 to 3 come from the bound item type, and the button column added next
