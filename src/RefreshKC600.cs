@@ -163,8 +163,7 @@ namespace KCF600
             {
                 // Hidden column 1 holds the controller's instanceNb, by which later steps find it in
                 // Util.listKC600: its position there changes when an update re-sorts the list.
-                KC600GridViewData newData = new KC600GridViewData(false, (int)kc600.instanceNb, kc600.name, "--");
-                data.Add(newData);
+                data.Add(new KC600GridViewData(false, (int)kc600.instanceNb, kc600.name, "--"));
             }
             // Columns 0 to 3 come from the bound item type, and the button column added next
             // becomes index 4. Code throughout this class uses these fixed indices.

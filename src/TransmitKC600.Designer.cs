@@ -55,8 +55,7 @@ namespace KCF600
 
             foreach (DataModels.objKC600_Config kc600 in Util.listKC600)
             {
-                KC600GridViewData line = new KC600GridViewData(false, noListKC600, kc600.name, "--");
-                data.Add(line);
+                data.Add(new KC600GridViewData(false, noListKC600, kc600.name, "--"));
                 noListKC600++;
             }
 

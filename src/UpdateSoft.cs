@@ -77,8 +77,7 @@ namespace KCF600
                     }
                 }
 
-                KC600UpdtGridViewData datAux = new KC600UpdtGridViewData(false, i, KC600_tmp.name + " - v" + KC600_tmp.versionSoftware_READonly, versionKC621, versionKC631, "--");
-                data.Add(datAux);
+                data.Add(new KC600UpdtGridViewData(false, i, KC600_tmp.name + " - v" + KC600_tmp.versionSoftware_READonly, versionKC621, versionKC631, "--"));
                 i++;
             }
 
