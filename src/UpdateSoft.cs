@@ -77,8 +77,7 @@ namespace KCF600
                     }
                 }
 
-                KC600UpdtGridViewData datAux = new KC600UpdtGridViewData(false, i, KC600_tmp.name + " - v" + KC600_tmp.versionSoftware_READonly, versionKC621, versionKC631, "--");
-                data.Add(datAux);
+                data.Add(new KC600UpdtGridViewData(false, i, KC600_tmp.name + " - v" + KC600_tmp.versionSoftware_READonly, versionKC621, versionKC631, "--"));
                 i++;
             }
 
@@ -441,7 +440,7 @@ namespace KCF600
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void TransmitKC600_FormClosing(object sender, FormClosingEventArgs e)
+        private void UpdateSoft_FormClosing(object sender, FormClosingEventArgs e)
         {
             Go = false;
             mainFormObj.BringToFront();
