@@ -202,7 +202,7 @@ namespace KCF600
                         string str_message = String.Format(Properties.Resources.AddKC600_AlreadyExists, mainFormObj.GetConsoleName());
 
                         // A result of 1 means the user accepted replacing the existing controller.
-                        if (CustomYesNoMessageBox.ShowBox(str_message, Properties.Resources.AddKC600_Existing) == CustomYesNoMessageBox.ANSWER_YES) // Est-ce qu'on peut mettre à jour?
+                        if (CustomYesNoMessageBox.ShowBox(str_message, Properties.Resources.AddKC600_Existing) == (int)CustomYesNoMessageBox.BtnClick.Yes) // Est-ce qu'on peut mettre à jour?
                         {
                             // The old file must be deleted before the move, because File.Move
                             // throws when the destination exists. The list is changed only once the
